@@ -1,0 +1,28 @@
+using System;
+
+namespace Mono.Xml
+{
+	/// <summary>
+	/// Message carries the position, e.g. "Bad tag. At (3,7)".
+	/// </summary>
+	internal class SmallXmlParserException : SystemException
+	{
+		private int line;
+		private int column;
+
+		public SmallXmlParserException (string msg, int line, int column)
+			: base (string.Format ("{0}. At ({1},{2})", msg, line, column))
+		{
+			this.line = line;
+			this.column = column;
+		}
+
+		public int Line {
+			get { return line; }
+		}
+
+		public int Column {
+			get { return column; }
+		}
+	}
+}

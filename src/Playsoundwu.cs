@@ -1,0 +1,197 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+
+/// <summary>
+/// Plays one clip on start and lets outside controls rotate and scale the model. It has no tap
+/// handling.
+/// </summary>
+public class Playsoundwu : MonoBehaviour
+{
+
+    /// <summary>
+    /// Static so outside controls can set them without a reference. Each one clears itself a fixed
+    /// time after Update first sees it.
+    /// </summary>
+    public static bool sda;
+    public static bool sxiao;
+    public static bool sleft;
+    public static bool sright;
+    public static bool sup;
+    public static bool sdown;
+
+
+
+    public GameObject model;
+
+    public AudioClip music;
+
+    private bool boo;
+    public static string zhuan = "no";
+    public static string dx = "no";
+    public float zz;
+    public float xx;
+    public float xxx;
+    public float xxxx;
+    public float yyy;
+    public float zzz;
+
+
+    // Use this for initialization
+    void Start()
+    {
+        // Statics outlive this object, so clearing them here keeps values left by an earlier
+        // instance from moving this model.
+        sda = false;
+        sxiao = false;
+        sleft = false;
+        sright = false;
+        sup = false;
+        sdown = false;
+
+        boo = false;
+        zhuan = "no";
+        dx = "no";
+
+        zz = model.transform.rotation.y;
+        xx = model.transform.rotation.x;
+        xxx = model.transform.localScale.x;
+        // xxxx keeps the starting x scale as the fixed base for the limits below.
+        xxxx = model.transform.localScale.x;
+        yyy = model.transform.localScale.y;
+        zzz = model.transform.localScale.z;
+
+
+        Modelsound.Instance.PlayFoo(music);
+    }
+
+
+    void Update()
+    {
+        if (zhuan.Equals("left"))
+        {
+            model.transform.Rotate(Vector3.up * Time.deltaTime * 40);
+        }
+        else if (zhuan.Equals("right"))
+        {
+            model.transform.Rotate(Vector3.right * Time.deltaTime * 40);
+        }
+
+
+        // While Mo.Instance.tuojiboo is true no scaling happens, but the rotation still runs.
+        if (!Mo.Instance.tuojiboo)
+        {
+            if (dx.Equals("da"))
+            {
+                // Grows 3% per frame while under twice the base. From 1.0 it takes 24 frames and
+                // ends near 2.03.
+                if (xxx < xxxx * 2)
+                {
+                    xxx += xxx * 0.03f;
+                    yyy += yyy * 0.03f;
+                    zzz += zzz * 0.03f;
+                    model.transform.localScale = new Vector3(xxx, yyy, zzz);
+                }
+            }
+
+            else if (dx.Equals("xiao"))
+            {
+                // Shrinks 3% per frame while above half the base. From 1.0 it takes 23 frames and
+                // ends near 0.50.
+                if (xxx > xxxx / 2)
+                {
+                    xxx -= xxx * 0.03f;
+                    yyy -= yyy * 0.03f;
+                    zzz -= zzz * 0.03f;
+                    model.transform.localScale = new Vector3(xxx, yyy, zzz);
+                }
+
+            }
+
+
+
+            // Each frame the flag is set starts another clearing coroutine. The first clears it
+            // after 0.4 s, giving about 0.4 s of change per press.
+            if (sda)
+            {
+                StartCoroutine(sdaFoo());
+                if (xxx < xxxx * 2)
+                {
+                    xxx += xxx * 0.03f;
+                    yyy += yyy * 0.03f;
+                    zzz += zzz * 0.03f;
+                    model.transform.localScale = new Vector3(xxx, yyy, zzz);
+                }
+            }
+            if (sxiao)
+            {
+                StartCoroutine(sxiaoFoo());
+                if (xxx > xxxx / 2)
+                {
+                    xxx -= xxx * 0.03f;
+                    yyy -= yyy * 0.03f;
+                    zzz -= zzz * 0.03f;
+                    model.transform.localScale = new Vector3(xxx, yyy, zzz);
+                }
+            }
+        }
+
+
+        // Cleared after 1 s at 40 degrees per second, so one press turns the model about 40
+        // degrees.
+        if (sleft)
+        {
+            StartCoroutine(sleftFoo());
+            model.transform.Rotate(Vector3.up * Time.deltaTime * 40);
+        }
+        if (sright)
+        {
+            StartCoroutine(srightFoo());
+            model.transform.Rotate(Vector3.down * Time.deltaTime * 40);
+        }
+        if (sup)
+        {
+            StartCoroutine(supFoo());
+            model.transform.Rotate(Vector3.right * Time.deltaTime * 40);
+        }
+        if (sdown)
+        {
+            StartCoroutine(sdownFoo());
+            model.transform.Rotate(Vector3.left * Time.deltaTime * 40);
+        }
+    }
+
+    IEnumerator sdaFoo()
+    {
+        yield return new WaitForSeconds(0.4f);
+        sda = false;
+    }
+    IEnumerator sxiaoFoo()
+    {
+        yield return new WaitForSeconds(0.4f);
+        sxiao = false;
+    }
+    IEnumerator sleftFoo()
+    {
+        yield return new WaitForSeconds(1f);
+        sleft = false;
+    }
+    IEnumerator srightFoo()
+    {
+        yield return new WaitForSeconds(1f);
+        sright = false;
+    }
+    IEnumerator supFoo()
+    {
+        yield return new WaitForSeconds(1f);
+        sup = false;
+    }
+    IEnumerator sdownFoo()
+    {
+        yield return new WaitForSeconds(1f);
+        sdown = false;
+    }
+
+}
