@@ -37,7 +37,7 @@ public class cdianjimodel : MonoBehaviour
     public IEnumerator mytimeFoo()
     {
         yield return new WaitForSeconds(mytime);
-        allmodel.GetComponent<ckmodel>().visibleFoo(nextmodel);
+        allmodel.GetComponent<ckmodelbak>().visibleFoo(nextmodel);
     }
     // Update is called once per frame
     void Update()
@@ -60,7 +60,7 @@ public class cdianjimodel : MonoBehaviour
                     // advance.
                     if (mymodel.name.Equals(hit.transform.name))
                     {
-                        allmodel.GetComponent<ckmodel>().visibleFoo(nextmodel);
+                        allmodel.GetComponent<ckmodelbak>().visibleFoo(nextmodel);
                     }
                 }
             }

@@ -22,7 +22,6 @@ public class Mousedownupright : MonoBehaviour {
 			Playsoundwu.zhuan = "no";
 			Modelzhuan.zhuan = "no";
 			kmodel.zhuan = "no";
-			ckmodel.zhuan = "no";
 			zimodel.zhuan = "no";
 			ckmodelbak.zhuan = "no";
 			zimodelbak.zhuan = "no";
@@ -48,7 +47,6 @@ public class Mousedownupright : MonoBehaviour {
 							Playsoundwu.zhuan = "right";
 							Modelzhuan.zhuan = "right";
 							kmodel.zhuan = "right";
-							ckmodel.zhuan = "right";
 							zimodel.zhuan = "right";
 							ckmodelbak.zhuan = "right";
 							zimodelbak.zhuan = "right";

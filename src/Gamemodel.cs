@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Gamemodel : MonoBehaviour {
+    public void visibleFoo(string name) { }
+}

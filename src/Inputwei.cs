@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Inputwei : MonoBehaviour {
+    public GameObject error2;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Modelsoundt : MonoBehaviour {
+    public static Modelsoundt Instance;
+
+    public void StopFoo() { }
+}

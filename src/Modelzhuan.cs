@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Modelzhuan : MonoBehaviour {
+    public static string zhuan = "no";
+}

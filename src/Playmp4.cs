@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Playmp4 : MonoBehaviour {
+    public void loadFoo(string mp4name, int alls, int curr) { }
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Webg : MonoBehaviour {
+    public void OpenwebFoo(string url) { }
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class ckmodelx : MonoBehaviour {
+    public void visibleFoo(string nextmodel) { }
+}

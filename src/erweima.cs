@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class erweima : MonoBehaviour {
+    public void saomiaoFoo(string book) { }
+    public void sendPhoneNum() { }
+}

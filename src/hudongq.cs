@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class hudongq : MonoBehaviour {
+    public void xianshiFoo(string name) { }
+}

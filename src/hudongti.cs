@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class hudongti : MonoBehaviour {
+    public void tiaozhuanFoo(string name) { }
+}

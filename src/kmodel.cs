@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class kmodel : MonoBehaviour {
+    public static string zhuan = "no";
+}

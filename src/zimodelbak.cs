@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class zimodelbak : MonoBehaviour {
+    public static string zhuan = "no";
+}
