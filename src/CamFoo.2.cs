@@ -2,6 +2,7 @@ using System;
 using System.Security;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using Mono.Xml;
 using LandeVelDataType;
 using PKFxTools;
@@ -662,6 +663,8 @@ public partial class CamFoo : MonoBehaviour {
 			if (se.Tag == "table" && se.Attribute ("book").Equals (downbook)) {
 				downbooktime = se.Attribute ("timever");
 				datamp4=se.Attribute ("mp4");
+				PlayerPrefs.SetString (downbook + "_pintu", se.Attribute ("kind").Equals ("pintu") ? "yes" : "no");
+				PlayerPrefs.SetString (downbook + "_hudong", se.Attribute ("kind").Equals ("hudong") ? "yes" : "no");
 				bookFooo (downbook);
 				break;
 			}
@@ -678,5 +681,74 @@ public partial class CamFoo : MonoBehaviour {
 			StartCoroutine (xmldataFoo ());
 		}
 		Mo.Instance.qiebookFoo ();
+	}
+	public void linecFoo(){
+		line.SetActive (false);
+	}
+	IEnumerator lineoFoo(){
+		yield return new WaitForSeconds (0.5f);
+		line.SetActive (true);
+		is1 = true;
+		is10++;
+		StartCoroutine (is10Foo ());
+	}
+	public void bookFooo(string book){
+		isdatamp4 = !datamp4.Equals ("no");
+		StartCoroutine (tongjitoFoo (book));
+		if (PlayerPrefs.GetString (book + "timever").Equals (downbooktime)) {
+			loaddataFoo (book);
+		} else {
+			StartCoroutine (downdataFoo (book));
+		}
+	}
+	IEnumerator downdataFoo(string book){
+		wwwxml = new WWW (Config.url114 + book + "/" + book + ".xml");
+		yield return wwwxml;
+		www = new WWW (Config.url114 + book + "/" + book + ".dat");
+		yield return www;
+		WWW wwwtxt = new WWW (Config.url114 + book + "/" + book + ".txt");
+		yield return wwwtxt;
+		if (wwwxml.isDone && wwwxml.error == null && www.isDone && www.error == null && wwwtxt.isDone && wwwtxt.error == null) {
+			File.WriteAllBytes (Application.persistentDataPath + "/" + book + ".xml", wwwxml.bytes);
+			File.WriteAllBytes (Application.persistentDataPath + "/" + book + ".dat", www.bytes);
+			PlayerPrefs.SetString (book + "txt", wwwtxt.text);
+			PlayerPrefs.SetString (book + "timever", downbooktime);
+			loaddataFoo (book);
+		} else {
+			Mo.Instance.neterrorFoot ();
+		}
+	}
+	void loaddataFoo(string book){
+		tracker = TrackerManager.Instance.GetTracker<ObjectTracker> ();
+		tracker.Stop ();
+		IEnumerable<TrackableBehaviour> oldtbs = TrackerManager.Instance.GetStateManager ().GetTrackableBehaviours ();
+		foreach (DataSet ds in tracker.GetActiveDataSets ()) {
+			tracker.DeactivateDataSet (ds);
+		}
+		foreach (TrackableBehaviour tb in oldtbs) {
+			Destroy (tb.gameObject);
+		}
+		DataSet dataSet = tracker.CreateDataSet ();
+		mLoaded = dataSet.Load (Application.persistentDataPath + "/" + book + ".xml");
+		if (mLoaded) {
+			tracker.ActivateDataSet (dataSet);
+		}
+		tracker.Start ();
+
+		int i = 0;
+		foreach (TrackableBehaviour tb in TrackerManager.Instance.GetStateManager ().GetTrackableBehaviours ()) {
+			tb.gameObject.name = tb.TrackableName;
+			tb.gameObject.AddComponent<Mycs> ();
+			Mo.Instance.garrs.SetValue (tb.TrackableName, i);
+			i++;
+		}
+		for (; i < Mo.Instance.garrs.Length; i++) {
+			Mo.Instance.garrs.SetValue ("no", i);
+		}
+		Config.currentbook = book;
+		Config.bookpath = book;
+		Config.ispintu = PlayerPrefs.GetString (book + "_pintu").Equals ("yes");
+		Config.ishudong = PlayerPrefs.GetString (book + "_hudong").Equals ("yes");
+		downbookimg.SetActive (false);
 	}
 }

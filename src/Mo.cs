@@ -1487,6 +1487,7 @@ public class Mo : IModelController
 
     public void Playying()
 	{
+		Config.zhong = false;
 		if (obj!=null)
 		{
 			obj.BroadcastMessage("Playying");
@@ -1496,6 +1497,7 @@ public class Mo : IModelController
 
 	public void Playzhong()
 	{
+		Config.zhong = true;
 		if (obj!=null)
 		{
 			obj.BroadcastMessage("Playzhong");

@@ -1,7 +1,16 @@
 using UnityEngine;
 
+/// <summary>
+/// The second narration channel, with an AudioSource on its object.
+/// </summary>
 public class Modelsoundt : MonoBehaviour {
     public static Modelsoundt Instance;
 
-    public void StopFoo() { }
+    void Awake () {
+        Instance = this;
+    }
+
+    public void StopFoo () {
+        GetComponent<AudioSource> ().Stop ();
+    }
 }

@@ -1,5 +1,33 @@
 using UnityEngine;
+using System.Collections;
 
+/// <summary>
+/// In-app web view (a plain stand-in): it fetches the page at the address it is given and keeps
+/// the address and the page's text.
+/// </summary>
 public class Webg : MonoBehaviour {
-    public void OpenwebFoo(string url) { }
+    public string weburl;
+    public string webtxt;
+
+    public void OpenwebFoo(string url)
+    {
+        weburl = url;
+        webtxt = string.Empty;
+        StartCoroutine(webFoo(url));
+    }
+
+    IEnumerator webFoo(string url)
+    {
+        WWW www = new WWW(url);
+        yield return www;
+        if (www.isDone && www.error == null)
+        {
+            webtxt = www.text;
+        }
+    }
+
+    public void closeFoo()
+    {
+        gameObject.SetActive(false);
+    }
 }

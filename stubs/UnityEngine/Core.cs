@@ -443,6 +443,7 @@ namespace UnityEngine
         internal IEnumerator routine;
         internal object waitFor;
         internal float waitUntil;
+        internal int waitFrame;
         internal bool done;
     }
 

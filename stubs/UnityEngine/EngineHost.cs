@@ -325,6 +325,7 @@ namespace UnityEngine
         static bool Ready(Coroutine c)
         {
             object w = c.waitFor;
+            if (Time.frameCount <= c.waitFrame) return false;
             if (w is WaitForSeconds) return Time.time >= c.waitUntil - 1e-5f;
             if (w is CustomYieldInstruction y) return !y.keepWaiting;
             if (w is Coroutine other) return other.done;
@@ -350,6 +351,7 @@ namespace UnityEngine
                 object cur = top.Current;
                 if (cur is IEnumerator nested && !(cur is CustomYieldInstruction)) { c.stack.Push(nested); continue; }
                 c.waitFor = cur;
+                c.waitFrame = Time.frameCount;
                 if (cur is WaitForSeconds ws) c.waitUntil = Time.time + ws.seconds;
                 return;
             }
