@@ -96,10 +96,11 @@ public static class Program
         return g;
     }
 
-    /// <summary>The inspector's OnClick: a public method of a component on the object.</summary>
+    /// <summary>The inspector's OnClick: a public method of a component on the object, or of the
+    /// object itself (SetActive).</summary>
     static void Button(GameObject g, string method, string[] args)
     {
-        foreach (Component c in g.GetComponents<Component>())
+        foreach (object c in g.GetComponents<Component>().Append<object>(g))
         {
             MethodInfo m = c.GetType().GetMethods().FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length);
             if (m == null) continue;

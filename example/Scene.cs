@@ -28,7 +28,7 @@ public static class Scene
         App.AddComponent<Playmp4>();
         App.AddComponent<ModelsManager>();
         App.AddComponent<TuokaFoo>();
-        App.AddComponent<TimerManager>();
+        TimerManager timer = App.AddComponent<TimerManager>();
         App.AddComponent<LogManager>();
         App.AddComponent<Myindex>();
         App.AddComponent<Config>();
@@ -73,7 +73,19 @@ public static class Scene
 
         GameObject closebtn = Ui("closebtn", Canvas);
         closebtn.AddComponent<Closebtn>().pl = mo.webobj;
-        Ui("turnbtn", Canvas).AddComponent<Mousedownupright>();
+        timer.pl = mo.webobj;
+
+        // the turn and zoom buttons, in a row along the bottom of the screen
+        GameObject turn = Ui("turnbuttons", Canvas);
+        Mousedownupright m = turn.AddComponent<Mousedownupright>();
+        string[] names = { "btn", "btnleft", "btnda", "btnxiao", "btnsda", "btnsxiao", "btnsleft", "btnsright", "btnsup", "btnsdown" };
+        for (int i = 0; i < names.Length; i++)
+        {
+            GameObject b = Ui(names[i], turn);
+            b.AddComponent<Image>();
+            b.transform.position = new Vector3(100 + 120 * i, 60, 0);
+            typeof(Mousedownupright).GetField(names[i]).SetValue(m, b);
+        }
 
         Wire(roots);
         foreach (GameObject r in roots) r.SetActive(true);
@@ -128,6 +140,7 @@ public static class Scene
         if (type == typeof(Texture2D)) return new Texture2D(1, 1) { name = name };
         if (type == typeof(Camera)) return ARCamera.GetComponent<Camera>();
         GameObject g = Ui(name, owner);
+        if (name == "tishi" || name == "tishiriqi" || name == "tishittt" || name == "error2") g.AddComponent<tishi>();
         if (type == typeof(GameObject))
         {
             g.AddComponent<Image>();

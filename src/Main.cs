@@ -75,6 +75,6 @@ public class Main : MonoBehaviour {
             bi.changeFoo(1);
         }
         currbi = 0;
-        isxie = bis.Length > 0;
+        isxie = true;
     }
 }

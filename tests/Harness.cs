@@ -35,16 +35,21 @@ public abstract class EngineTest : IDisposable
         EngineHost.logWriter = line => { lock (Log) Log.Add(line); };
     }
 
+    static Dictionary<FieldInfo, object> firstValues;
+
     /// <summary>The project's statics back to their first values, as at a fresh launch.</summary>
     static void ResetStatics()
     {
-        foreach (Type t in typeof(Config).Assembly.GetTypes())
+        if (firstValues == null)
         {
-            if (t.IsGenericTypeDefinition) continue;
-            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
+            firstValues = new Dictionary<FieldInfo, object>();
+            foreach (Type t in typeof(Config).Assembly.GetTypes())
+                if (!t.IsGenericTypeDefinition)
+                    foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                        if (!f.IsLiteral && !f.IsInitOnly) firstValues[f] = f.GetValue(null);
         }
+        foreach (var pair in firstValues)
+            pair.Key.SetValue(null, pair.Value is Array a ? a.Clone() : pair.Value);
     }
 
     protected static void Frames(int n, float dt = 0.02f)
