@@ -31,7 +31,7 @@ public static class Program
             if (line.Length == 0 || line.StartsWith("#")) continue;
             Console.WriteLine("> " + line);
             try { Run(line.Split(' ', StringSplitOptions.RemoveEmptyEntries)); }
-            catch (Exception e) { Console.WriteLine("! " + e.Message); }
+            catch (Exception e) { Console.WriteLine("! " + (e is TargetInvocationException t ? t.InnerException : e).Message); }
         }
     }
 

@@ -55,7 +55,7 @@ public static class Scene
         mo.inputsc.AddComponent<Inputwei>();
         mo.webobj = Ui("webobj", Canvas);
         mo.webobj.AddComponent<Webg>();
-        Ui("form", Canvas).AddComponent<Uicode>();
+        Uicode form = Ui("form", Canvas).AddComponent<Uicode>();
         Ui("zimu", Canvas).AddComponent<Zimu>();
 
         mo.tongyiobj = Ui("tongyi", Canvas);
@@ -71,7 +71,7 @@ public static class Scene
         ty.shiti = Ui("shiti", mo.tongyiobj);
         ty.shiti.AddComponent<Tongyishiti>();
 
-        GameObject closebtn = Ui("closebtn", Canvas);
+        GameObject closebtn = Ui("closebtn", mo.webobj);
         closebtn.AddComponent<Closebtn>().pl = mo.webobj;
         timer.pl = mo.webobj;
 
@@ -88,6 +88,10 @@ public static class Scene
         }
 
         Wire(roots);
+        // the web view shows when a page opens; the form's images lie on the form; the send-code button shows
+        mo.webobj.SetActive(false);
+        foreach (GameObject g in new[] { form.bgo, form.btno, form.closeo }) g.transform.SetParent(form.formo.transform, false);
+        mo.iphone.GetComponent<Appiphone>().yangzhengbtn.SetActive(true);
         foreach (GameObject r in roots) r.SetActive(true);
     }
 

@@ -411,9 +411,9 @@ public class Appiphone : MonoBehaviour
 
 		CamFoo.Instance.androide.GetComponent<erweima>().sendPhoneNum();
 
-		// Started before this coroutine ends, so the stats report still runs 15 seconds later
-		// after the panel is hidden.
-		StartCoroutine(yopentimesFoo(haoma,name,time));
+		// Run on Mo, so the stats report still runs 15 seconds later after the panel is hidden
+		// (a hidden object's coroutines stop).
+		Mo.Instance.StartCoroutine(yopentimesFoo(haoma,name,time));
 
 
         if (www.isDone && www.error == null)
@@ -448,7 +448,7 @@ public class Appiphone : MonoBehaviour
 
 		yield return new WaitForSeconds(15);
 
-		StartCoroutine(opentimesFoo(haoma,name,time));
+		Mo.Instance.StartCoroutine(opentimesFoo(haoma,name,time));
 
 
 	}

@@ -228,6 +228,7 @@ public class Mo : IModelController
         pintustr4 = "zhi";
         pintustr5 = "zhi";
         pintustr6 = "zhi";
+        Config.pinturesult = string.Empty;
 
         string allmp4 = PlayerPrefs.GetString("allmp4namesave");
         if (allmp4 == null || allmp4 == string.Empty)
@@ -548,7 +549,7 @@ public class Mo : IModelController
                     else {
                         if (istwo)
                         {
-                            if (temppo.x > -10 || temppo.x < 10)
+                            if (temppo.x > -10 && temppo.x < 10)
                             {
                                 isrun = false;
                                 objd1.GetComponent<hudongti>().tiaozhuanFoo(objd1.GetComponent<hudongrun>().strthree);
@@ -566,7 +567,7 @@ public class Mo : IModelController
                     else {
                         if (istwo)
                         {
-                            if (temppo.x > -10 || temppo.x < 10)
+                            if (temppo.x > -10 && temppo.x < 10)
                             {
                                 isrun = false;
                                 objd2.GetComponent<hudongti>().tiaozhuanFoo(objd2.GetComponent<hudongrun>().strthree);
@@ -579,6 +580,8 @@ public class Mo : IModelController
                 if (Mathf.Abs(objd1.transform.position.x - objd2.transform.position.x) < 10)
                 {
                     isrun = false;
+                    objd1.GetComponent<hudongrun>().setFoo(0);
+                    objd2.GetComponent<hudongrun>().setFoo(0);
                     objd1.GetComponent<hudongti>().tiaozhuanFoo(objd1.GetComponent<hudongrun>().strthree);
                     objd2.GetComponent<hudongti>().tiaozhuanFoo(objd2.GetComponent<hudongrun>().strthree);
                 }
@@ -1556,7 +1559,7 @@ public class Mo : IModelController
         string str22 = strr2 + "+" + strr1;
 
         Config.strhudong = PlayerPrefs.GetString(Config.bookpath + "txt");
-        string[] temppintu = Config.strhudong.Split('_');
+        string[] temppintu = Config.strhudong.Split(',');
         isrun = true;
 
         objd1.GetComponent<hudongti>().tiaozhuanFoo(objd1.GetComponent<hudongrun>().strtwo);
@@ -1946,9 +1949,6 @@ public class Mo : IModelController
 
                     CamFoo.Instance.line.SetActive(false);
                 }
-                else {
-                    CamFoo.Instance.line.SetActive(true);
-                }
 
                 if (stryy1.Equals("game") || stryy2.Equals("game") || stryy3.Equals("game"))
                 {
@@ -1956,24 +1956,15 @@ public class Mo : IModelController
                     Config.gamename = TrackName;
                     CamFoo.Instance.line.SetActive(false);
                 }
-                else {
-                    CamFoo.Instance.line.SetActive(true);
-                }
 
                 if (stryy1.Equals("music") || stryy2.Equals("music") || stryy3.Equals("music"))
                 {
                     CamFoo.Instance.line.SetActive(false);
                 }
-                else {
-                    CamFoo.Instance.line.SetActive(true);
-                }
 
                 if (stryy1.Equals("tongyi") || stryy2.Equals("tongyi") || stryy3.Equals("tongyi"))
                 {
                     CamFoo.Instance.line.SetActive(false);
-                }
-                else {
-                    CamFoo.Instance.line.SetActive(true);
                 }
 
                 Config.hanziname = TrackName;
@@ -2401,6 +2392,7 @@ public class Mo : IModelController
 
         isrun = false;
         istwo = false;
+        ModelsManager.tuokaboo = false;
 
         if (objdq1 != null)
         {
@@ -2499,7 +2491,6 @@ public class Mo : IModelController
             if (strx.Equals("mp4"))
             {
                 int curr = PlayerPrefs.GetInt(tname);
-                string curr1 = tempatr[curr];
 
                 for (int i = 0; i < 1000; i++)
                 {
@@ -3306,7 +3297,7 @@ public class Mo : IModelController
         }
         else if (tem2.Equals("two"))
         {
-            tongyiobj.GetComponent<Tongyi>().pageFoo3();
+            tongyiobj.GetComponent<Tongyi>().pageFoo2();
         }
         else if (tem2.Equals("three"))
         {

@@ -3,7 +3,7 @@ using System.Collections;
 
 /// <summary>
 /// In-app web view (a plain stand-in): it fetches the page at the address it is given and keeps
-/// the address and the page's text.
+/// the address (logged, as Application.OpenURL logs it) and the page's text.
 /// </summary>
 public class Webg : MonoBehaviour {
     public string weburl;
@@ -12,6 +12,7 @@ public class Webg : MonoBehaviour {
     public void OpenwebFoo(string url)
     {
         weburl = url;
+        Debug.Log("Webg.OpenwebFoo: " + url);
         webtxt = string.Empty;
         StartCoroutine(webFoo(url));
     }

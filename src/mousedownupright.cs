@@ -103,7 +103,10 @@ public class Mousedownupright : MonoBehaviour {
 				ckmodelbak.sda = true;
 				zimodelx.sda = true;
 				ckmodelx.sda = true;
-				Mo.Instance.tuojidx = "da";
+				// Mo clears its one-press zoom only while the dragged model is up.
+				if (Mo.Instance.tuojiboo) {
+					Mo.Instance.tuojidx = "da";
+				}
 			}
 			if (anniuFoo (btnsxiao)) {
 				Playsound.sxiao = true;
@@ -115,7 +118,10 @@ public class Mousedownupright : MonoBehaviour {
 				ckmodelbak.sxiao = true;
 				zimodelx.sxiao = true;
 				ckmodelx.sxiao = true;
-				Mo.Instance.tuojidx = "xiao";
+				// Mo clears its one-press zoom only while the dragged model is up.
+				if (Mo.Instance.tuojiboo) {
+					Mo.Instance.tuojidx = "xiao";
+				}
 			}
 			if (anniuFoo (btnsleft)) {
 				Playsound.sleft = true;

@@ -52,6 +52,13 @@ public abstract class EngineTest : IDisposable
             pair.Key.SetValue(null, pair.Value is Array a ? a.Clone() : pair.Value);
     }
 
+    /// <summary>The app as the start builds it: the main scene, then its first frame.</summary>
+    protected static void StartApp()
+    {
+        Scene.Build();
+        EngineHost.Step(1f / 30f);
+    }
+
     protected static void Frames(int n, float dt = 0.02f)
     {
         for (int i = 0; i < n; i++) EngineHost.Step(dt);

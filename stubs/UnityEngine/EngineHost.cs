@@ -40,6 +40,7 @@ namespace UnityEngine
             Time.frameCount = 0;
             Input.Clear();
             quitRequested = false;
+            Handheld.played.Clear();
             Application.ClearLogCallbacks();
         }
 

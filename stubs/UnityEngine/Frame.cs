@@ -152,7 +152,8 @@ namespace UnityEngine
 
     public static class SystemInfo
     {
-        public static string deviceUniqueIdentifier { get { return Environment.MachineName.GetHashCode().ToString("x8"); } }
+        // stable from one launch to the next, as a phone's id is (string.GetHashCode changes each run)
+        public static string deviceUniqueIdentifier { get { return Convert.ToHexString(System.Security.Cryptography.MD5.HashData(System.Text.Encoding.UTF8.GetBytes(Environment.MachineName))).ToLowerInvariant(); } }
 
         public static string deviceName { get { return Environment.MachineName; } }
 

@@ -26,24 +26,28 @@ namespace UnityEngine
         public bool playOnAwake;
         [System.NonSerialized] bool playing;
         [System.NonSerialized] float position;
+        [System.NonSerialized] bool paused;
 
         public bool isPlaying { get { return playing; } }
 
         public float time { get { return position; } set { position = value; } }
 
+        // After Pause, Play goes on from where it was paused (the music panel's resume).
         public void Play()
         {
-            position = 0f;
+            if (!paused) position = 0f;
+            paused = false;
             playing = clip != null && enabled;
         }
 
-        public void Pause() { playing = false; }
+        public void Pause() { paused |= playing; playing = false; }
 
         public void UnPause() { playing = clip != null; }
 
         public void Stop()
         {
             playing = false;
+            paused = false;
             position = 0f;
         }
 

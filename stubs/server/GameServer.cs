@@ -3,7 +3,8 @@
 //   class-b.example  content (fallback http://203.0.113.12/vr/): book.txt, xml.txt,
 //                    gengxinandroid/acurrver.txt and gotopath.txt, the books' folders
 //   class-a.example  statistics, sign-up, privacy page, jiankong.txt (fallback http://203.0.113.12/tongji/)
-//   app-a.example    the survey form (form/number.php, its images, form/appdiaocha<n>/index.php), the ad page
+//   app-a.example    the survey form (form/number.php: "no" once the phone has opened the survey; its
+//                    images, form/appdiaocha<n>/index.php), the ad page
 //   api.ip138.com    the IP lookup (/query/): the caller's address with a province and city
 // Files are served from www/<host>/<path>. A request for a .php page, and every IP lookup, is
 // logged with the fields it carries (query string and posted form) to SERVER_LOG (default
@@ -13,7 +14,7 @@
 // A book's folder on the content host, www/class-b.example/<book>/:
 //   <book>.xml, <book>.dat  its Vuforia target data set (one ImageTarget per page); .dat a placeholder
 //   <book>.txt              its word list: the words of a "pintu" book, '_'-separated ("cat_dog"); the
-//                           pair of running "dong" pages of a "hudong" book ("A+B"); empty otherwise
+//                           pairs of running "dong" pages of a "hudong" book, ','-separated ("A+B,C+D"); empty otherwise
 //   <page>.assetbundle      the page's model; sx_<n>_/sj_<n>_ pages: <page>1 … <page>n; week_<x>: <x>0 … <x>6
 //                           (day of week, 0 = Sunday); mp4_ pages: the ar-/zi-/zi3d-/gif-<name> entries of their list
 //   <page>.gif              a gif page's picture (then <page>.assetbundle); <name>.gif for gif-<name>
@@ -23,10 +24,12 @@
 // book's kind, for Config.ispintu/ishudong); book.txt has <table book="<code>" msg="<book | mp4 parts
 // a-b | address>" type="book|mp4|html"/> per typed product code.
 // Sample books: shanghaixianjianbook0001 (ar): apple, tuoji_car, tuoji2019_plane, music_erge,
-// index_map, game_fruit, tongyi_one, mp4_m-intro_ar-bear, mp4_txt_list, sx_2_ball, sj_2_fish,
-// week_day, gif_dance; shanghaixianjianbook0002 (pintu): letters c a t d o g, words cat_dog;
-// shanghaixianjianbook0003 (hudong): tuzi_dong, xiaogou_dong, mama_qian_fu, baobao_qian_zi,
-// shu_ti_fu, ye_ti_zi, pair tuzi_dong+xiaogou_dong.
+// index_map, game_fruit, tongyi_one/two/three (lesson: AR models rjyl yqd ai ei ui ld, videos ld and
+// the practice pages' liu … chengyu), mp4_m-intro_ar-bear, mp4_txt_list, sx_2_ball, sj_2_fish,
+// week_day, gif_dance, zi_ren (a character slot: look and write);
+// shanghaixianjianbook0002 (pintu): letters c a t d o g, words cat_dog;
+// shanghaixianjianbook0003 (hudong): tuzi_dong, xiaogou_dong, laohu_dong, xiaoji_dong, mama_qian_fu,
+// baobao_qian_zi, shu_ti_fu, ye_ti_zi, pairs tuzi_dong+xiaogou_dong,laohu_dong+xiaoji_dong.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -111,6 +114,11 @@ public static class GameServer
                 lock (codes) ok = codes.TryGetValue(Field("phone"), out string code) && code == Field("acode");
                 note = ok ? "accepted" : "refused";
                 reply = ok ? "ok" : "no";
+            }
+            else if (host == "app-a.example" && path == "/form/number.php")
+            {
+                // the survey is offered once: a phone that has opened the survey page gets "<form>=no"
+                lock (Log) if (Log.Exists(l => l.Contains("/form/appdiaocha") && l.Contains("haoma=" + Field("haoma") + "&"))) reply = "form1=no";
             }
             else if (host == "class-a.example" && (path == "/appx/apptijiao2.php" || path.StartsWith("/tongjiin")))
                 reply = "ok"; // the profile and the statistics are kept in the log; callers ignore the reply
