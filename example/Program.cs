@@ -116,8 +116,9 @@ public static class Program
         string text = g.GetComponent<Text>()?.text ?? g.GetComponent<InputField>()?.text;
         var rt = g.transform as RectTransform;
         Console.WriteLine(indent + g.name + (g.activeInHierarchy ? " active" : g.activeSelf ? " (parent hidden)" : " hidden")
-            + " at " + g.transform.position + (rt != null ? " size " + rt.sizeDelta : "")
+            + " at " + g.transform.position + " turned " + g.transform.eulerAngles + " scale " + g.transform.localScale + (rt != null ? " size " + rt.sizeDelta : "")
             + (text != null ? " text \"" + text + "\"" : "")
+            + (g.GetComponent<Renderer>()?.material != null ? " material " + g.GetComponent<Renderer>().material.name : "")
             + " [" + string.Join(", ", g.GetComponents<Component>().Skip(1).Select(c => c.GetType().Name)) + "]");
         if (depth > 0)
             foreach (Transform c in g.transform) Show(c.gameObject, depth - 1, indent + "  ");

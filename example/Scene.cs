@@ -22,6 +22,7 @@ public static class Scene
         ARCamera = Root("ARCamera", roots);
         ARCamera.tag = "MainCamera";
         ARCamera.AddComponent<Camera>();
+        ARCamera.transform.position = new Vector3(0, 0, -10);
 
         App = Root("App", roots);
         Mo mo = App.AddComponent<Mo>();

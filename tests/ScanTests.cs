@@ -124,7 +124,7 @@ public class ScanTests : EngineTest
     }
 
     [Fact]
-    public void EachModelKindSpeaksOnItsPageAndAnswersATap()
+    public void EachModelKindSpeaksOnItsPageAndAnswersATapAndTheTurnButton()
     {
         OpenBook();
         // page, narration when found, after a tap (Playsoundd and Playsoundwu take no tap)
@@ -137,12 +137,14 @@ public class ScanTests : EngineTest
             Assert.Equal(kinds[i, 1], Narration);
             Tap(model);
             Assert.Equal(kinds[i, 2], Narration);
+            Hold("btn", 5);
+            Assert.True(model.transform.GetChild(0).localEulerAngles.magnitude > 1f, kinds[i, 0]);
             Lose(kinds[i, 0]);
         }
     }
 
     [Fact]
-    public void EachSlideSequenceAdvancesOnItsTimeAndGoesBackOnATap()
+    public void EachSlideSequenceAdvancesOnItsTimeShrinksOnTheButtonAndGoesBackOnATap()
     {
         OpenBook();
         foreach (string page in new[] { "flower", "tree", "boat", "house", "gif_dance" })
@@ -151,6 +153,8 @@ public class ScanTests : EngineTest
             Frames(100);
             Transform second = model.GetComponentsInChildren<Transform>().First(t => t.name.EndsWith("2"));
             Assert.True(second.gameObject.activeSelf, page);
+            Hold("btnsxiao", 1);
+            Assert.True(second.parent.localScale.x < 1f, page);
             Tap(second.gameObject);
             Assert.False(second.gameObject.activeSelf, page);
             UniGifTexture gif = model.GetComponentInChildren<UniGifTexture>();
@@ -273,6 +277,7 @@ public class ScanTests : EngineTest
         GameObject duck = See("duck");
         Frames(100);
         Click(new Vector3(5, Screen.height - 5, 0));
+        Assert.Equal("duck_zh", Narration);
         Tap(duck);
         Assert.Equal("duck_tap", Narration);
         Assert.False(Shown(apple, "pingguo/tap"));

@@ -26,7 +26,9 @@
 // Sample books: shanghaixianjianbook0001 (ar): apple, tuoji_car, tuoji2019_plane, music_erge,
 // index_map, game_fruit, tongyi_one/two/three (lesson: AR models rjyl yqd ai ei ui ld, videos ld and
 // the practice pages' liu … chengyu), mp4_m-intro_ar-bear, mp4_txt_list, sx_2_ball, sj_2_fish,
-// week_day, gif_dance, zi_ren (a character slot: look and write);
+// week_day, gif_dance, zi_ren (a character slot: look and write), and one page a model kind: clock
+// (Playsoundd), duck (Playsoundone), pig (Playsoundtwo), frog (Playsoundtwobbb), bee (animator
+// behaviours), flower (zimodel), tree (ckmodelbak), boat (zimodelx), house (ckmodelx);
 // shanghaixianjianbook0002 (pintu): letters c a t d o g, words cat_dog;
 // shanghaixianjianbook0003 (hudong): tuzi_dong, xiaogou_dong, laohu_dong, xiaoji_dong, mama_qian_fu,
 // baobao_qian_zi, shu_ti_fu, ye_ti_zi, pairs tuzi_dong+xiaogou_dong,laohu_dong+xiaoji_dong.
