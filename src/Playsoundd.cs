@@ -319,14 +319,6 @@ public class Playsoundd : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		// The held turn button, as on the other models.
-		if (zhuan.Equals ("left")) {
-			model.transform.Rotate (Vector3.up * Time.deltaTime * 40);
-		} else
-			if (zhuan.Equals ("right")) {
-			model.transform.Rotate (Vector3.right * Time.deltaTime * 40);
-		}
-
 		// Scaling is skipped while Mo.Instance.tuojiboo is true.
 		if(!Mo.Instance.tuojiboo)
 		{
