@@ -6,16 +6,6 @@ using Xunit;
 /// <summary>The games: spelling, the interactive "dong"/"qian"/"ti" cards, the quiz, look and write.</summary>
 public class GameTests : EngineTest
 {
-    static void OpenBook(string code)
-    {
-        StartApp();
-        Frames(30);
-        Inputwei input = Mo.Instance.inputsc.GetComponent<Inputwei>();
-        input.inputcode.text = code;
-        input.okFoo();
-        Frames(30);
-    }
-
     static void See(string page)
     {
         VuforiaHost.See(page);

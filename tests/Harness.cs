@@ -59,6 +59,17 @@ public abstract class EngineTest : IDisposable
         EngineHost.Step(1f / 30f);
     }
 
+    /// <summary>The app started and a book opened by typing its code into the code panel.</summary>
+    protected static void OpenBook(string code)
+    {
+        StartApp();
+        Frames(30);
+        Inputwei input = Mo.Instance.inputsc.GetComponent<Inputwei>();
+        input.inputcode.text = code;
+        input.okFoo();
+        Frames(100);
+    }
+
     protected static void Frames(int n, float dt = 0.02f)
     {
         for (int i = 0; i < n; i++) EngineHost.Step(dt);

@@ -12,12 +12,8 @@ public class ScanTests : EngineTest
 
     static void OpenBook()
     {
-        StartApp();
-        Frames(30);
-        Inputwei input = mo.inputsc.GetComponent<Inputwei>();
-        input.inputcode.text = "0001";
-        input.okFoo();
-        Frames(150);
+        OpenBook("0001");
+        Frames(50);
         // the book held in front of the camera
         foreach (TrackableBehaviour tb in TrackerManager.Instance.GetStateManager().GetTrackableBehaviours())
             tb.transform.position = new Vector3(0, 0, 10);

@@ -5,16 +5,6 @@ using Xunit;
 /// <summary>The plain slips of SLIPS.md, each through the job it belongs to.</summary>
 public class SlipTests : EngineTest
 {
-    static void OpenBook(string code)
-    {
-        StartApp();
-        Frames(100);
-        Inputwei input = Mo.Instance.inputsc.GetComponent<Inputwei>();
-        input.inputcode.text = code;
-        input.okFoo();
-        Frames(100);
-    }
-
     static void See(string page)
     {
         VuforiaHost.See(page);
