@@ -55,6 +55,7 @@ public static class Program
             case "release": EngineHost.MouseUp(0); EngineHost.Step(Dt); break;
             case "key": EngineHost.KeyDown(Key(w[1])); EngineHost.Step(Dt); EngineHost.KeyUp(Key(w[1])); EngineHost.Step(Dt); break;
             case "button": Button(Find(w[1]), w[2], w.Skip(3).ToArray()); EngineHost.Step(Dt); break;
+            case "add": Find(w[1]).AddComponent(typeof(Mo).Assembly.GetType(w[2], true)); EngineHost.Step(Dt); break;
             case "type":
                 InputField field = Find(w[1]).GetComponent<InputField>() ?? Find(w[1]).AddComponent<InputField>();
                 field.text = string.Join(" ", w.Skip(2));
@@ -68,7 +69,7 @@ public static class Program
                 break;
             case "screen": EngineHost.SetScreen(Int(w[1]), Int(w[2])); break;
             case "quit": EngineHost.quitRequested = true; break;
-            default: Console.WriteLine("! commands: frames N, run S, see PAGE [x y z], lose PAGE, tap X Y|OBJECT, press X Y|OBJECT, move X Y, release, key NAME, button OBJECT METHOD [ARG…], type OBJECT TEXT, show OBJECT [DEPTH], pref KEY, audio, screen W H, quit"); break;
+            default: Console.WriteLine("! commands: frames N, run S, see PAGE [x y z], lose PAGE, tap X Y|OBJECT, press X Y|OBJECT, move X Y, release, key NAME, button OBJECT METHOD [ARG…], add OBJECT SCRIPT, type OBJECT TEXT, show OBJECT [DEPTH], pref KEY, audio, screen W H, quit"); break;
         }
     }
 

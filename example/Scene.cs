@@ -89,6 +89,7 @@ public static class Scene
         }
 
         Wire(roots);
+        mo.obj = null; // the model on show: Mo sets it, and it is empty at start
         // the web view shows when a page opens; the form's images lie on the form; the send-code button shows
         mo.webobj.SetActive(false);
         foreach (GameObject g in new[] { form.bgo, form.btno, form.closeo }) g.transform.SetParent(form.formo.transform, false);
