@@ -64,6 +64,8 @@ public class SlipTests : EngineTest
         for (int i = 0; i < 2; i++)
         {
             See("mp4_txt_list");
+            // the second entry is a music panel: its close button lets scanning go on
+            foreach (musicc panel in Scene.Canvas.GetComponentsInChildren<musicc>()) panel.closeFoo();
             VuforiaHost.Lose("mp4_txt_list");
             Frames(2);
         }
