@@ -48,7 +48,10 @@ public static class Program
                 if (!VuforiaHost.See(w[1])) Console.WriteLine("! the camera is not tracking");
                 EngineHost.Step(Dt);
                 break;
-            case "lose": VuforiaHost.Lose(w[1]); EngineHost.Step(Dt); break;
+            case "lose":
+                if (!VuforiaHost.Lose(w[1])) Console.WriteLine("! the camera is not tracking, or no such page in the open book");
+                EngineHost.Step(Dt);
+                break;
             case "tap": Press(w); EngineHost.MouseUp(0); EngineHost.Step(Dt); break;
             case "press": Press(w); break;
             case "move": EngineHost.SetMouse(Point(w)); EngineHost.Step(Dt); break;
