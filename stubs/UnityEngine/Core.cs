@@ -10,11 +10,6 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)]
     public class SerializeField : Attribute { }
 
-    [AttributeUsage(AttributeTargets.Field)]
-    public class HideInInspector : Attribute { }
-
-    public enum Space { World, Self }
-
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
     public class Object
@@ -49,33 +44,13 @@ namespace UnityEngine
             if (obj != null) EngineHost.QueueDestroy(obj, Time.time + t);
         }
 
-        public static void DestroyImmediate(Object obj) { if (obj != null) EngineHost.DestroyNow(obj); }
-
-        public static void DontDestroyOnLoad(Object target) { }
-
         public static T Instantiate<T>(T original) where T : Object { return (T)EngineHost.Clone(original, null, false, null); }
 
         public static Object Instantiate(Object original) { return EngineHost.Clone(original, null, false, null); }
 
-        public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)EngineHost.Clone(original, parent, false, null); }
-
-        public static Object Instantiate(Object original, Transform parent) { return EngineHost.Clone(original, parent, false, null); }
-
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object { return (T)EngineHost.Clone(original, parent, worldPositionStays, null); }
-
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
             return EngineHost.Clone(original, null, false, t => { t.position = position; t.rotation = rotation; });
-        }
-
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            return (T)Instantiate((Object)original, position, rotation);
-        }
-
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent)
-        {
-            return EngineHost.Clone(original, parent, true, t => { t.position = position; t.rotation = rotation; });
         }
     }
 
@@ -88,14 +63,7 @@ namespace UnityEngine
         public string tag = "Untagged";
         public int layer;
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name) : this(name, false) { }
-
-        public GameObject(string name, params Type[] components) : this(name, false)
-        {
-            foreach (Type t in components) AddComponent(t);
-        }
 
         internal GameObject(string name, bool asset)
         {
@@ -122,8 +90,6 @@ namespace UnityEngine
         {
             get { return !destroyed && !transform.root.gameObject.isAsset; }
         }
-
-        public bool CompareTag(string t) { return tag == t; }
 
         public void SetActive(bool value)
         {
@@ -175,13 +141,6 @@ namespace UnityEngine
         {
             Component c = GetComponent(typeof(T));
             return c == null ? default(T) : (T)(object)c;
-        }
-
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in components)
-                if (!c.destroyed && c.GetType().Name == type) return c;
-            return null;
         }
 
         public T[] GetComponents<T>()
@@ -249,15 +208,6 @@ namespace UnityEngine
             return null;
         }
 
-        public static GameObject FindWithTag(string tag)
-        {
-            foreach (GameObject g in EngineHost.AllSceneObjects())
-                if (g.tag == tag && g.activeInHierarchy) return g;
-            return null;
-        }
-
-        public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
-
         public static GameObject CreatePrimitive(PrimitiveType type)
         {
             var go = new GameObject(type.ToString());
@@ -321,13 +271,9 @@ namespace UnityEngine
 
         public override string name { get { return go.name; } set { go.name = value; } }
 
-        public string tag { get { return go.tag; } set { go.tag = value; } }
-
         public T GetComponent<T>() { return go.GetComponent<T>(); }
 
         public Component GetComponent(Type type) { return go.GetComponent(type); }
-
-        public Component GetComponent(string type) { return go.GetComponent(type); }
 
         public T[] GetComponents<T>() { return go.GetComponents<T>(); }
 
@@ -336,8 +282,6 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>() { return go.GetComponentsInChildren<T>(); }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return go.GetComponentsInChildren<T>(includeInactive); }
-
-        public bool CompareTag(string t) { return go.tag == t; }
 
         public void SendMessage(string methodName) { go.SendMessage(methodName); }
 
@@ -370,8 +314,6 @@ namespace UnityEngine
                 EngineHost.EnabledChanged(this);
             }
         }
-
-        public bool isActiveAndEnabled { get { return m_Enabled && go != null && go.activeInHierarchy; } }
     }
 
     public class MonoBehaviour : Behaviour
@@ -382,27 +324,7 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine) { return EngineHost.StartCoroutine(this, routine); }
 
-        public Coroutine StartCoroutine(string methodName)
-        {
-            MethodInfo m = EngineHost.FindMethod(GetType(), methodName, 0);
-            return StartCoroutine((IEnumerator)m.Invoke(this, null));
-        }
-
-        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-
-        public void StopCoroutine(IEnumerator routine) { EngineHost.StopCoroutines(this, routine); }
-
         public void StopAllCoroutines() { EngineHost.StopCoroutines(this, null); }
-
-        public void Invoke(string methodName, float time) { StartCoroutine(InvokeLater(methodName, time)); }
-
-        IEnumerator InvokeLater(string methodName, float time)
-        {
-            yield return new WaitForSeconds(time);
-            EngineHost.FindMethod(GetType(), methodName, 0).Invoke(this, null);
-        }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public class ScriptableObject : Object
@@ -474,13 +396,11 @@ namespace UnityEngine
             Quaternion rot = rotation;
             Vector3 scale = lossyScale;
             bool was = gameObject.activeInHierarchy && gameObject.inScene;
-            bool wasRoot = parentT == null;
             if (parentT != null) parentT.children.Remove(this);
             else EngineHost.roots.Remove(gameObject);
             parentT = p;
             if (p != null) p.children.Add(this);
             else if (!gameObject.isAsset) EngineHost.roots.Add(gameObject);
-            if (p == null && wasRoot == false && gameObject.isAsset == false) { }
             if (worldPositionStays)
             {
                 position = pos;
@@ -488,24 +408,10 @@ namespace UnityEngine
                 Vector3 ps = p == null ? Vector3.one : p.lossyScale;
                 localScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
             }
-            EngineHost.ParentChanged(gameObject, was);
+            EngineHost.ActivationChanged(gameObject, was);
         }
 
         static float Div(float a, float b) { return b == 0f ? a : a / b; }
-
-        public void SetAsLastSibling()
-        {
-            if (parentT == null) return;
-            parentT.children.Remove(this);
-            parentT.children.Add(this);
-        }
-
-        public void SetAsFirstSibling()
-        {
-            if (parentT == null) return;
-            parentT.children.Remove(this);
-            parentT.children.Insert(0, this);
-        }
 
         public Transform Find(string path)
         {
@@ -519,14 +425,6 @@ namespace UnityEngine
                 t = next;
             }
             return t;
-        }
-
-        public Transform FindChild(string path) { return Find(path); }
-
-        public bool IsChildOf(Transform p)
-        {
-            for (Transform t = this; t != null; t = t.parentT) if (t == p) return true;
-            return false;
         }
 
         public Vector3 position
@@ -571,46 +469,9 @@ namespace UnityEngine
 
         public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 
-        public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
+        public void Rotate(Vector3 eulers) { localRotation = localRotation * Quaternion.Euler(eulers); }
 
-        public void Rotate(Vector3 eulers) { Rotate(eulers, Space.Self); }
-
-        public void Rotate(Vector3 eulers, Space relativeTo)
-        {
-            Quaternion q = Quaternion.Euler(eulers);
-            if (relativeTo == Space.Self) localRotation = localRotation * q;
-            else rotation = q * rotation;
-        }
-
-        public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
-
-        public void Rotate(float x, float y, float z, Space relativeTo) { Rotate(new Vector3(x, y, z), relativeTo); }
-
-        public void Rotate(Vector3 axis, float angle) { Rotate(axis, angle, Space.Self); }
-
-        public void Rotate(Vector3 axis, float angle, Space relativeTo)
-        {
-            Quaternion q = AngleAxis(angle, axis);
-            if (relativeTo == Space.Self) localRotation = localRotation * q;
-            else rotation = q * rotation;
-        }
-
-        static Quaternion AngleAxis(float angle, Vector3 axis)
-        {
-            Vector3 n = axis.normalized;
-            float h = angle * Mathf.Deg2Rad / 2f;
-            float s = (float)Math.Sin(h);
-            return new Quaternion(n.x * s, n.y * s, n.z * s, (float)Math.Cos(h));
-        }
-
-        public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
-
-        public void Translate(Vector3 translation, Space relativeTo)
-        {
-            position = relativeTo == Space.Self ? position + TransformDirection(translation) : position + translation;
-        }
-
-        public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
+        public void Translate(Vector3 translation) { position = position + TransformDirection(translation); }
 
         public void LookAt(Transform target) { LookAt(target.position); }
 
@@ -619,35 +480,14 @@ namespace UnityEngine
             Vector3 d = worldPosition - position;
             if (d.magnitude > 0f) rotation = Quaternion.LookRotation(d, Vector3.up);
         }
-
-        public void DetachChildren()
-        {
-            foreach (Transform c in children.ToArray()) c.SetParent(null);
-        }
     }
 
     public class RectTransform : Transform
     {
         public Vector2 sizeDelta = new Vector2(100f, 100f);
         public Vector2 pivot = new Vector2(0.5f, 0.5f);
-        public Vector2 anchorMin = new Vector2(0.5f, 0.5f);
-        public Vector2 anchorMax = new Vector2(0.5f, 0.5f);
 
         public Rect rect { get { return new Rect(-pivot.x * sizeDelta.x, -pivot.y * sizeDelta.y, sizeDelta.x, sizeDelta.y); } }
-
-        public Vector2 anchoredPosition
-        {
-            get { return new Vector2(localPosition.x, localPosition.y); }
-            set { localPosition = new Vector3(value.x, value.y, localPosition.z); }
-        }
-
-        public void SetSizeWithCurrentAnchors(Axis axis, float size)
-        {
-            if (axis == Axis.Horizontal) sizeDelta = new Vector2(size, sizeDelta.y);
-            else sizeDelta = new Vector2(sizeDelta.x, size);
-        }
-
-        public enum Axis { Horizontal, Vertical }
     }
 
     public class Canvas : Behaviour { }

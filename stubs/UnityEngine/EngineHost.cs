@@ -100,8 +100,6 @@ namespace UnityEngine
 
         public static void KeyUp(KeyCode key) { Input.KeyRelease(key); }
 
-        public static void SetTouches(params Touch[] touches) { Input.touches = touches; }
-
         /// <summary>Every GameObject of the scene, depth first.</summary>
         public static List<GameObject> AllSceneObjects()
         {
@@ -182,8 +180,6 @@ namespace UnityEngine
             if (!was && now) WakeTree(g);
             else if (was && !now) SleepTree(g);
         }
-
-        internal static void ParentChanged(GameObject g, bool was) { ActivationChanged(g, was); }
 
         static void WakeTree(GameObject g)
         {

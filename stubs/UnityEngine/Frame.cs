@@ -12,9 +12,6 @@ namespace UnityEngine
         public static float time;
         public static float deltaTime;
         public static int frameCount;
-        public static float timeScale = 1f;
-
-        public static float realtimeSinceStartup { get { return time; } }
     }
 
     public static class Screen
@@ -23,23 +20,15 @@ namespace UnityEngine
         public static int height = 1080;
     }
 
-    public enum KeyCode { None = 0, Backspace = 8, Return = 13, Escape = 27, Space = 32, Menu = 319 }
-
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum KeyCode { None = 0, Escape = 27 }
 
     public struct Touch
     {
-        public int fingerId;
-        public Vector2 position;
-        public Vector2 deltaPosition;
-        public TouchPhase phase;
-        public int tapCount;
     }
 
     public static class Input
     {
         public static Vector3 mousePosition;
-        internal static Touch[] touches = new Touch[0];
         static readonly bool[] held = new bool[3];
         static readonly bool[] down = new bool[3];
         static readonly bool[] up = new bool[3];
@@ -58,10 +47,6 @@ namespace UnityEngine
         public static bool GetKey(KeyCode key) { return keysHeld.Contains(key); }
 
         public static bool GetKeyUp(KeyCode key) { return keysUp.Contains(key); }
-
-        public static int touchCount { get { return touches.Length; } }
-
-        public static Touch GetTouch(int index) { return touches[index]; }
 
         internal static void Press(int b) { held[b] = true; down[b] = true; }
 
@@ -83,11 +68,10 @@ namespace UnityEngine
             EndFrame();
             for (int i = 0; i < 3; i++) held[i] = false;
             keysHeld.Clear();
-            touches = new Touch[0];
         }
     }
 
-    public enum RuntimePlatform { WindowsEditor = 7, Android = 11, IPhonePlayer = 8 }
+    public enum RuntimePlatform { Android = 11 }
 
     public enum LogType { Error, Assert, Warning, Log, Exception }
 
@@ -96,12 +80,6 @@ namespace UnityEngine
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
 
         static readonly List<LogCallback> callbacks = new List<LogCallback>();
-
-        public static event LogCallback logMessageReceived
-        {
-            add { callbacks.Add(value); }
-            remove { callbacks.Remove(value); }
-        }
 
         /// <summary>From the setting PERSISTENT_DATA_PATH, else the folder "persistent" under the working directory.</summary>
         public static string persistentDataPath
@@ -115,18 +93,11 @@ namespace UnityEngine
             }
         }
 
-        public static string dataPath { get { return AppContext.BaseDirectory; } }
-
         public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
 
-        public static bool isMobilePlatform { get { return true; } }
-
         /// <summary>Stands in for the phone's browser: logs the address it would open.</summary>
-        public static string lastOpenedURL;
-
         public static void OpenURL(string url)
         {
-            lastOpenedURL = url;
             Debug.Log("Application.OpenURL: " + url);
         }
 
@@ -155,8 +126,6 @@ namespace UnityEngine
         // stable from one launch to the next, as a phone's id is (string.GetHashCode changes each run)
         public static string deviceUniqueIdentifier { get { return Convert.ToHexString(System.Security.Cryptography.MD5.HashData(System.Text.Encoding.UTF8.GetBytes(Environment.MachineName))).ToLowerInvariant(); } }
 
-        public static string deviceName { get { return Environment.MachineName; } }
-
         public static string deviceModel { get { return Environment.MachineName; } }
 
         public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
@@ -172,10 +141,6 @@ namespace UnityEngine
         }
 
         public static void Log(object message) { Write(message, LogType.Log, null); }
-
-        public static void Log(object message, Object context) { Write(message, LogType.Log, null); }
-
-        public static void LogWarning(object message) { Write(message, LogType.Warning, null); }
 
         public static void LogError(object message) { Write(message, LogType.Error, null); }
 
@@ -216,8 +181,6 @@ namespace UnityEngine
 
         public static void SetInt(string key, int value) { Set(key, value); }
 
-        public static void SetFloat(string key, float value) { Set(key, value); }
-
         public static string GetString(string key) { return GetString(key, ""); }
 
         public static string GetString(string key, string defaultValue)
@@ -234,29 +197,6 @@ namespace UnityEngine
             return Values.TryGetValue(key, out e) && e.ValueKind == JsonValueKind.Number ? (int)e.GetDouble() : defaultValue;
         }
 
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-
-        public static float GetFloat(string key, float defaultValue)
-        {
-            JsonElement e;
-            return Values.TryGetValue(key, out e) && e.ValueKind == JsonValueKind.Number ? (float)e.GetDouble() : defaultValue;
-        }
-
-        public static bool HasKey(string key) { return Values.ContainsKey(key); }
-
-        public static void DeleteKey(string key)
-        {
-            if (Values.Remove(key)) File.WriteAllText(FilePath, JsonSerializer.Serialize(values));
-        }
-
-        public static void DeleteAll()
-        {
-            values = new Dictionary<string, JsonElement>();
-            loadedFrom = FilePath;
-            File.WriteAllText(FilePath, "{}");
-        }
-
-        public static void Save() { }
     }
 
     /// <summary>Stands in for the phone's full-screen video player: records the file it plays.</summary>

@@ -21,9 +21,6 @@ namespace UnityEngine
     public class AudioSource : Behaviour, ITicking
     {
         public AudioClip clip;
-        public bool loop;
-        public float volume = 1f;
-        public bool playOnAwake;
         [System.NonSerialized] bool playing;
         [System.NonSerialized] float position;
         [System.NonSerialized] bool paused;
@@ -42,8 +39,6 @@ namespace UnityEngine
 
         public void Pause() { paused |= playing; playing = false; }
 
-        public void UnPause() { playing = clip != null; }
-
         public void Stop()
         {
             playing = false;
@@ -57,8 +52,7 @@ namespace UnityEngine
             position += deltaTime;
             if (position >= clip.length)
             {
-                if (loop) position = 0f;
-                else Stop();
+                Stop();
             }
         }
     }
@@ -67,20 +61,12 @@ namespace UnityEngine
     {
         [System.NonSerialized] public string playing;
 
-        public bool Play() { return Play("default"); }
-
         public bool Play(string animation)
         {
             playing = animation;
             Debug.Log(gameObject.name + " plays animation " + animation);
             return true;
         }
-
-        public bool isPlaying { get { return playing != null; } }
-
-        public bool IsPlaying(string name) { return playing == name; }
-
-        public void Stop() { playing = null; }
     }
 
     public class StateMachineBehaviour : ScriptableObject
@@ -103,7 +89,6 @@ namespace UnityEngine
         public string name;
         public float normalizedTime;
 
-        public bool IsName(string n) { return name == n; }
     }
 
     /// <summary>States run in the order given; the first is entered first. Play(name) or a trigger
@@ -128,8 +113,6 @@ namespace UnityEngine
 
         AnimatorStateInfo Info { get { return new AnimatorStateInfo { name = current == null ? "" : current.name, normalizedTime = stateTime }; } }
 
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return Info; }
-
         public void Play(string stateName)
         {
             AnimatorState next = states.Find(s => s.name == stateName);
@@ -148,10 +131,6 @@ namespace UnityEngine
         }
 
         public void SetFloat(string name, float value) { parameters[name] = value; }
-
-        public void SetInteger(string name, int value) { parameters[name] = value; }
-
-        public void SetTrigger(string name) { Play(name); }
 
         public bool GetBool(string name) { object v; return parameters.TryGetValue(name, out v) && (bool)v; }
 

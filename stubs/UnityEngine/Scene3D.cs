@@ -8,8 +8,6 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float fieldOfView = 60f;
-        public float nearClipPlane = 0.3f;
-        public float farClipPlane = 1000f;
 
         /// <summary>The first active camera whose object is tagged MainCamera.</summary>
         public static Camera main
@@ -62,8 +60,6 @@ namespace UnityEngine
             this.origin = origin;
             this.direction = direction.normalized;
         }
-
-        public Vector3 GetPoint(float distance) { return origin + direction * distance; }
     }
 
     public struct RaycastHit
@@ -145,28 +141,14 @@ namespace UnityEngine
 
     public class Material : Object
     {
-        public Texture2D mainTexture;
-
         public Material(string name) { this.name = name; }
-
-        public Material(Material source)
-        {
-            name = source.name;
-            mainTexture = source.mainTexture;
-        }
     }
 
     public class Renderer : Component
     {
         public bool enabled = true;
         public Material material;
-
-        public Material sharedMaterial { get { return material; } set { material = value; } }
-
-        public Material[] materials { get { return new[] { material }; } set { material = value.Length > 0 ? value[0] : null; } }
     }
 
     public class MeshRenderer : Renderer { }
-
-    public class SkinnedMeshRenderer : Renderer { }
 }

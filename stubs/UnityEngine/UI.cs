@@ -3,50 +3,32 @@ namespace UnityEngine.UI
 {
     public class Graphic : Behaviour
     {
-        public bool raycastTarget = true;
-
-        public RectTransform rectTransform { get { return (RectTransform)transform; } }
     }
 
     public class Text : Graphic
     {
         public string text = "";
-        public int fontSize = 14;
     }
 
     public class Image : Graphic
     {
         public Sprite sprite;
         public Sprite overrideSprite;
-        public float fillAmount = 1f;
     }
 
     public class InputField : Behaviour
     {
         public string text = "";
-        public Text textComponent;
     }
 }
 
+// The scripts import these two namespaces and use nothing of them.
 namespace UnityEngine.SceneManagement
 {
-    public static class SceneManager
-    {
-        public static string loaded;
-
-        public static void LoadScene(string sceneName)
-        {
-            loaded = sceneName;
-            Debug.Log("SceneManager.LoadScene: " + sceneName);
-        }
-
-    }
+    public static class SceneManager { }
 }
 
 namespace UnityEngine.EventSystems
 {
-    public class EventSystem : Behaviour
-    {
-        public static EventSystem current;
-    }
+    public class EventSystem : Behaviour { }
 }
