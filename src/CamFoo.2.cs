@@ -677,6 +677,7 @@ public partial class CamFoo : MonoBehaviour {
 		StartCoroutine (lineoFoo ());
 
 		if (str.Equals (Config.currentbook)) {
+			downbookimg.SetActive (false);
 		} else {
 			StartCoroutine (xmldataFoo ());
 		}

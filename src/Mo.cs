@@ -1167,7 +1167,7 @@ public class Mo : IModelController
     {
         WWW www = new WWW(url);
         yield return www;
-        if (www.isDone)
+        if (string.IsNullOrEmpty(www.error))
         {
             byte[] downBytes = www.bytes;
             string filename = Application.persistentDataPath + "/" + currname + ".mp4";

@@ -167,6 +167,9 @@ public class AppShellTests : EngineTest, IDisposable
         Frames(10);
         Assert.False(mo.inputsc.activeSelf);
         Assert.Equal("shanghaixianjianbook0001", Config.currentbook);
+        mo.inputBookFoo("0001");
+        Frames(10);
+        Assert.False(CamFoo.Instance.downbookimg.activeSelf);
     }
 
     [Fact]

@@ -213,4 +213,15 @@ public class LessonTests : EngineTest
             Assert.False(ModelsManager.tuokaboo);
         }
     }
+
+    [Fact]
+    public void AVideoPartTheServerLacksShowsTheNetworkErrorAndIsNeitherSavedNorPlayed()
+    {
+        OpenBook("0002");
+        Mo.Instance.inputBookFoo("1001");
+        Frames(3);
+        Assert.True(Mo.Instance.neterror.activeSelf);
+        Assert.False(File.Exists(Saved("intro")));
+        Assert.Empty(Handheld.played);
+    }
 }
