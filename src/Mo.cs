@@ -1806,6 +1806,7 @@ public class Mo : IModelController
                             isqianfuti = true;
                             StartCoroutine(LoadMainGameObject(Config.url114 + Config.bookpath + "/" + TrackName + ".assetbundle", TrackName, v3));
                         }
+                        StartCoroutine(inhudongziFoo());
                     }
                     else {
                         if (isqianfuti)

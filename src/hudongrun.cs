@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// A running "dong" model of the interactive games. Mo sets its speed; only a model marked isdong
-/// moves, sideways under its parent (the camera), speed units a second.
+/// moves, sideways under its parent (the camera), speed units a second but never more than maxbu
+/// a frame: half of Mo's 20-unit meeting window, so that no frame carries it past the other model.
 /// </summary>
 public class hudongrun : MonoBehaviour {
     public bool isdong;
@@ -11,12 +12,13 @@ public class hudongrun : MonoBehaviour {
     public string strthree;
 
     private int sudu = 0;
+    private const float maxbu = 10f;
 
     void Update()
     {
         if (isdong)
         {
-            transform.localPosition += new Vector3(sudu * Time.deltaTime, 0, 0);
+            transform.localPosition += new Vector3(Mathf.Clamp(sudu * Time.deltaTime, -maxbu, maxbu), 0, 0);
         }
     }
 

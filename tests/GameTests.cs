@@ -87,6 +87,7 @@ public class GameTests : EngineTest
         OpenBook("0003");
         See("tuzi_dong");
         See("xiaogou_dong");
+        Frames(40);
         Assert.True(Active("tuzi_dong/xiangyu"));
         Assert.True(Active("xiaogou_dong/xiangyu"));
         float x = Shown("tuzi_dong").localPosition.x;
@@ -100,11 +101,29 @@ public class GameTests : EngineTest
     }
 
     [Fact]
+    public void DongPairMeetsAt25FramesASecondAndAtAnUnevenFrameTime()
+    {
+        OpenBook("0003");
+        foreach (float[] times in new[] { new[] { 0.04f }, new[] { 0.017f, 0.05f, 0.033f, 0.021f } })
+        {
+            See("tuzi_dong");
+            VuforiaHost.See("xiaogou_dong");
+            for (int i = 0; i < 300; i++) EngineHost.Step(times[i % times.Length]);
+            Assert.True(Active("tuzi_dong/xiangyu"));
+            Mo.Instance.hudongunloadFoo();
+            VuforiaHost.Lose("tuzi_dong");
+            VuforiaHost.Lose("xiaogou_dong");
+            Frames(2);
+        }
+    }
+
+    [Fact]
     public void DongPairRunsInEitherOrderAndOnlyWhenListed()
     {
         OpenBook("0003");
         See("xiaogou_dong");
         See("tuzi_dong");
+        Frames(40);
         Assert.True(Active("tuzi_dong/xiangyu"));
         Assert.True(Shown("tuzi_dong").localPosition.x < 0);
         Mo.Instance.hudongunloadFoo();
@@ -131,6 +150,14 @@ public class GameTests : EngineTest
         See("shu_ti_fu");
         See("ye_ti_zi");
         Transform shu = VuforiaHost.FindTrackable("shu_ti_fu").transform.Find("shu_ti_fu");
+        Assert.True(shu.Find("ye_ti_zi").gameObject.activeSelf);
+        Mo.Instance.hudongunloadFoo();
+        VuforiaHost.Lose("shu_ti_fu");
+        VuforiaHost.Lose("ye_ti_zi");
+        Frames(2);
+        See("ye_ti_zi");
+        See("shu_ti_fu");
+        shu = VuforiaHost.FindTrackable("shu_ti_fu").transform.Find("shu_ti_fu");
         Assert.True(shu.Find("ye_ti_zi").gameObject.activeSelf);
     }
 

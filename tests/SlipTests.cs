@@ -27,7 +27,7 @@ public class SlipTests : EngineTest
         See("laohu_dong");
         See("xiaoji_dong");
         Transform laohu = Scene.ARCamera.transform.Find("laohu_dong");
-        Frames(30);
+        Frames(200);
         Assert.True(Camera.main.WorldToScreenPoint(laohu.position).x > Screen.width);
         // nothing in the game brings it back yet: put it back on screen, mid-way, then at the left edge
         laohu.position = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width / 2f, Screen.height / 2f, 1300));
