@@ -71,8 +71,10 @@ public static class Program
                 foreach (string m in Handheld.played) Console.WriteLine("video played: " + m);
                 break;
             case "screen": EngineHost.SetScreen(Int(w[1]), Int(w[2])); break;
+            case "down": GameServer.Down.Add(w[1]); break;
+            case "up": GameServer.Down.Remove(w[1]); break;
             case "quit": EngineHost.quitRequested = true; break;
-            default: Console.WriteLine("! commands: frames N, run S, see PAGE [x y z], lose PAGE, tap X Y|OBJECT, press X Y|OBJECT, move X Y, release, key NAME, button OBJECT METHOD [ARG…], add OBJECT SCRIPT, type OBJECT TEXT, show OBJECT [DEPTH], pref KEY, audio, screen W H, quit"); break;
+            default: Console.WriteLine("! commands: frames N, run S, see PAGE [x y z], lose PAGE, tap X Y|OBJECT, press X Y|OBJECT, move X Y, release, key NAME, button OBJECT METHOD [ARG…], add OBJECT SCRIPT, type OBJECT TEXT, show OBJECT [DEPTH], pref KEY, audio, screen W H, down HOST, up HOST, quit"); break;
         }
     }
 

@@ -57,7 +57,16 @@ public static class Scene
         mo.webobj = Ui("webobj", Canvas);
         mo.webobj.AddComponent<Webg>();
         Uicode form = Ui("form", Canvas).AddComponent<Uicode>();
-        Ui("zimu", Canvas).AddComponent<Zimu>();
+        Zimu zimu = Ui("zimu", Canvas).AddComponent<Zimu>();
+        // each letter tile is its slot's own object: Zimu places the slot and shows the tile
+        for (int i = 1; i <= 13; i++)
+        {
+            string n = i == 13 ? "x" : i.ToString();
+            GameObject slot = Ui("zi" + n, zimu.gameObject);
+            slot.AddComponent<Image>();
+            typeof(Zimu).GetField("zi" + n).SetValue(zimu, slot.transform);
+            typeof(Zimu).GetField("zio" + n).SetValue(zimu, slot);
+        }
 
         mo.tongyiobj = Ui("tongyi", Canvas);
         Tongyi ty = mo.tongyiobj.AddComponent<Tongyi>();
@@ -73,7 +82,9 @@ public static class Scene
         ty.shiti.AddComponent<Tongyishiti>();
 
         GameObject closebtn = Ui("closebtn", mo.webobj);
-        closebtn.AddComponent<Closebtn>().pl = mo.webobj;
+        Closebtn close = closebtn.AddComponent<Closebtn>();
+        close.pl = mo.webobj;
+        close.closebtn = (RectTransform)closebtn.transform;
         timer.pl = mo.webobj;
 
         // the turn and zoom buttons, in a row along the bottom of the screen
