@@ -694,7 +694,6 @@ public partial class CamFoo : MonoBehaviour {
 		StartCoroutine (is10Foo ());
 	}
 	public void bookFooo(string book){
-		isdatamp4 = !datamp4.Equals ("no");
 		StartCoroutine (tongjitoFoo (book));
 		if (PlayerPrefs.GetString (book + "timever").Equals (downbooktime)) {
 			loaddataFoo (book);

@@ -26,9 +26,4 @@ public class Webg : MonoBehaviour {
             webtxt = www.text;
         }
     }
-
-    public void closeFoo()
-    {
-        gameObject.SetActive(false);
-    }
 }

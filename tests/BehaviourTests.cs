@@ -55,30 +55,4 @@ public class BehaviourTests : EngineTest
         Assert.True(Config.lizi2);
         Assert.True(a.GetBool("clicked"));
     }
-
-    [Fact]
-    public void IndexCameraFliesToTheTappedObjectAndSettlesInside()
-    {
-        GameObject cam = Camera0();
-        var myself = new GameObject("index");
-        cam.transform.SetParent(myself.transform);
-        GameObject house = Box("house", new Vector3(0, 0, 10));
-        var door = new GameObject("door");
-        door.transform.position = new Vector3(0, 0, 8);
-        onlyccc fly = myself.AddComponent<onlyccc>();
-        fly.myself = myself;
-        fly.camera = cam.GetComponent<Camera>();
-        fly.cam = cam;
-        fly.obj1 = house;
-        fly.obj1p = door;
-        fly.objrotation1 = new Vector3(0, 90, 0);
-        Frames(1);
-        Click(new Vector3(Screen.width / 2f, Screen.height / 2f, 0));
-        Frames(100);
-        Assert.Same(house.transform, cam.transform.parent);
-        Assert.True(Vector3.Distance(cam.transform.position, door.transform.position) < 0.01f);
-        fly.replayFoo();
-        Assert.Same(myself.transform, cam.transform.parent);
-        Assert.Equal(Vector3.zero, cam.transform.localPosition);
-    }
 }

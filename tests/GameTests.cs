@@ -6,12 +6,6 @@ using Xunit;
 /// <summary>The games: spelling, the interactive "dong"/"qian"/"ti" cards, the quiz, look and write.</summary>
 public class GameTests : EngineTest
 {
-    static void See(string page)
-    {
-        VuforiaHost.See(page);
-        Frames(30);
-    }
-
     static Transform Shown(string name)
     {
         return Scene.ARCamera.transform.Find(name);

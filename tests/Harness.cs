@@ -70,6 +70,20 @@ public abstract class EngineTest : IDisposable
         Frames(100);
     }
 
+    /// <summary>The camera sees the page; its model a moment later (under the page), or null.</summary>
+    protected static GameObject See(string page)
+    {
+        Vuforia.VuforiaHost.See(page);
+        Frames(30);
+        return Model(page);
+    }
+
+    protected static GameObject Model(string page)
+    {
+        Transform t = Vuforia.VuforiaHost.FindTrackable(page).transform.Find(page);
+        return t == null ? null : t.gameObject;
+    }
+
     protected static void Frames(int n, float dt = 0.02f)
     {
         for (int i = 0; i < n; i++) EngineHost.Step(dt);

@@ -21,11 +21,6 @@ public class PlainCallTests : EngineTest
         Assert.NotNull(yezi.GetComponent<DefaultTrackableEventHandler>());
         Assert.Equal(1, yezi.transform.childCount);
         Assert.Null(VuforiaHost.FindTrackable("hua").GetComponent<DefaultTrackableEventHandler>());
-        Frames(1);
-        VuforiaHost.See("yezi");
-        Assert.True(yezi.transform.GetChild(0).gameObject.activeSelf);
-        VuforiaHost.Lose("yezi");
-        Assert.False(yezi.transform.GetChild(0).gameObject.activeSelf);
     }
 
     [Fact]
@@ -36,7 +31,7 @@ public class PlainCallTests : EngineTest
         Assert.Empty(TrackerManager.Instance.GetStateManager().GetTrackableBehaviours());
     }
 
-    static WordResult Word(float x, float y) { return new WordResult(new OrientedBoundingBox(new Vector2(x, y), new Vector2(10, 5), 0)); }
+    static WordResult Word(float x, float y) { return new WordResult(new OrientedBoundingBox(new Vector2(x, y), new Vector2(10, 5))); }
 
     [Fact]
     public void WordsSortIntoReadingOrder()

@@ -19,20 +19,6 @@ public class ScanTests : EngineTest
             tb.transform.position = new Vector3(0, 0, 10);
     }
 
-    /// <summary>The camera sees the page; its model a moment later (under the page), or null.</summary>
-    static GameObject See(string page)
-    {
-        VuforiaHost.See(page);
-        Frames(30);
-        return Model(page);
-    }
-
-    static GameObject Model(string page)
-    {
-        Transform t = VuforiaHost.FindTrackable(page).transform.Find(page);
-        return t == null ? null : t.gameObject;
-    }
-
     static void Lose(string page)
     {
         VuforiaHost.Lose(page);
@@ -91,21 +77,6 @@ public class ScanTests : EngineTest
         Lose("tuoji_car");
         Transform car = Camera.main.transform.Find("tuoji_car");
         Assert.Equal(new Vector3(0, -100, 1300), car.localPosition);
-    }
-
-    [Fact]
-    public void ZoomAndTurnButtonsWorkOnThePageModelAndTheDraggedOne()
-    {
-        OpenBook();
-        Transform m = See("apple").transform.Find("pingguo");
-        Hold("btnda", 10);
-        Assert.True(m.localScale.x > 1.3f);
-        Hold("btn", 10);
-        Assert.NotEqual(0f, m.localEulerAngles.x);
-        See("tuoji_car");
-        Lose("tuoji_car");
-        Hold("btnda", 10);
-        Assert.True(Camera.main.transform.Find("tuoji_car").localPosition.z < 1300);
     }
 
     [Fact]

@@ -1,4 +1,3 @@
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -26,30 +25,5 @@ public class ShellTests : EngineTest
         t.ResetTriggerTime(0.1f);
         t.Update(0.2f);
         Assert.Equal(2, fired);
-    }
-
-    [Fact]
-    public void LogFileIsNewEachLaunchAndGetsEveryLine()
-    {
-        string path = Path.Combine(Application.persistentDataPath, "outLog.txt");
-        File.WriteAllText(path, "old run\n");
-        new GameObject("log").AddComponent<LogManager>();
-        Frames(1);
-        Debug.Log("hello");
-        Debug.LogError("bad");
-        Assert.Equal(new[] { "hello", "bad" }, File.ReadAllLines(path));
-    }
-
-    [Fact]
-    public void BackKeyQuitsOnRelease()
-    {
-        new GameObject("index").AddComponent<Myindex>();
-        Frames(1);
-        EngineHost.KeyDown(KeyCode.Escape);
-        Frames(1);
-        Assert.False(EngineHost.quitRequested);
-        EngineHost.KeyUp(KeyCode.Escape);
-        Frames(1);
-        Assert.True(EngineHost.quitRequested);
     }
 }

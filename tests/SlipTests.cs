@@ -2,24 +2,10 @@ using UnityEngine;
 using Vuforia;
 using Xunit;
 
-/// <summary>The plain slips of SLIPS.md, each through the job it belongs to.</summary>
+/// <summary>The plain slips of SLIPS.md, each through the job it belongs to; the pair list (4) is
+/// checked by the dong-pair tests in GameTests.</summary>
 public class SlipTests : EngineTest
 {
-    static void See(string page)
-    {
-        VuforiaHost.See(page);
-        Frames(30);
-    }
-
-    [Fact]
-    public void BookPairSetsBothDongModelsRunning()
-    {
-        OpenBook("0003");
-        See("tuzi_dong");
-        See("xiaogou_dong");
-        Assert.True(Scene.ARCamera.transform.Find("tuzi_dong").localPosition.x > -300);
-    }
-
     [Fact]
     public void BigRunnerBackOnScreenStopsOnlyAtTheLeftEdge()
     {

@@ -4,7 +4,7 @@
 // members are here.
 //
 // Assets are blank: a texture has only a name and the size read from its image header, a
-// sprite only a name, a texture and a rect. A prefab (the main asset of a bundle, or a
+// sprite only a name. A prefab (the main asset of a bundle, or a
 // Resources/<path>.json file) is one JSON object per GameObject, described in
 // shared/DESIGN.md, "The prefab format":
 //
@@ -145,43 +145,27 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>A blank sprite: a name, the texture it was cut from and the rect it covers.</summary>
+    /// <summary>A blank sprite: a name.</summary>
     public class Sprite : Object
     {
-        private Texture2D tex;
-        private Rect area;
-
         public Sprite()
         {
         }
 
-        /// <summary>A blank sprite of that name (no texture, an empty rect).</summary>
+        /// <summary>A blank sprite of that name.</summary>
         public Sprite(string name)
         {
             this.name = name;
         }
 
-        public Texture2D texture
-        {
-            get { return tex; }
-        }
-
-        public Rect rect
-        {
-            get { return area; }
-        }
-
-        /// <summary>A sprite showing rect of the texture; it takes the texture's name.</summary>
+        /// <summary>A sprite cut from the texture; it takes the texture's name.</summary>
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
             if (texture == null)
             {
                 throw new ArgumentNullException("texture");
             }
-            Sprite s = new Sprite(texture.name);
-            s.tex = texture;
-            s.area = rect;
-            return s;
+            return new Sprite(texture.name);
         }
     }
 
@@ -326,13 +310,8 @@ namespace UnityEngine
         private static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
         private static bool referencesLoaded;
 
-        /// <summary>The prefab the JSON describes. Throws FormatException for a mistake in it.</summary>
-        public static GameObject Parse(string json)
-        {
-            return Parse(json, "GameObject");
-        }
-
-        /// <summary>As Parse(json), with the root's name when the JSON gives none.</summary>
+        /// <summary>The prefab the JSON describes, with the root's name when the JSON gives none.
+        /// Throws FormatException for a mistake in it.</summary>
         internal static GameObject Parse(string json, string defaultName)
         {
             JsonDocumentOptions options = new JsonDocumentOptions();

@@ -10,7 +10,6 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)]
     public class SerializeField : Attribute { }
 
-    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
     public class Object
     {
@@ -61,7 +60,6 @@ namespace UnityEngine
         [NonSerialized] internal bool isAsset;
         [NonSerialized] Transform transformField;
         public string tag = "Untagged";
-        public int layer;
 
         public GameObject(string name) : this(name, false) { }
 
@@ -216,24 +214,19 @@ namespace UnityEngine
             return go;
         }
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
+        public void SendMessage(string methodName) { SendMessage(methodName, null); }
 
-        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-
-        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        public void SendMessage(string methodName, object value)
         {
-            if (!EngineHost.Send(this, methodName, value) && options == SendMessageOptions.RequireReceiver)
+            if (!EngineHost.Send(this, methodName, value))
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
 
-        public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
+        public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null); }
 
-        public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
-
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
+        public void BroadcastMessage(string methodName, object parameter)
         {
-            bool any = Broadcast(this, methodName, parameter);
-            if (!any && options == SendMessageOptions.RequireReceiver)
+            if (!Broadcast(this, methodName, parameter))
                 Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
         }
 
@@ -244,15 +237,13 @@ namespace UnityEngine
             return any;
         }
 
-        public void SendMessageUpwards(string methodName) { SendMessageUpwards(methodName, null, SendMessageOptions.RequireReceiver); }
+        public void SendMessageUpwards(string methodName) { SendMessageUpwards(methodName, null); }
 
-        public void SendMessageUpwards(string methodName, object value) { SendMessageUpwards(methodName, value, SendMessageOptions.RequireReceiver); }
-
-        public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
+        public void SendMessageUpwards(string methodName, object value)
         {
             bool any = false;
             for (Transform t = transform; t != null; t = t.parentT) any |= EngineHost.Send(t.gameObject, methodName, value);
-            if (!any && options == SendMessageOptions.RequireReceiver)
+            if (!any)
                 Debug.LogError("SendMessageUpwards " + methodName + " has no receiver!");
         }
 
@@ -273,27 +264,15 @@ namespace UnityEngine
 
         public T GetComponent<T>() { return go.GetComponent<T>(); }
 
-        public Component GetComponent(Type type) { return go.GetComponent(type); }
-
-        public T[] GetComponents<T>() { return go.GetComponents<T>(); }
-
         public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
 
         public T[] GetComponentsInChildren<T>() { return go.GetComponentsInChildren<T>(); }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return go.GetComponentsInChildren<T>(includeInactive); }
 
-        public void SendMessage(string methodName) { go.SendMessage(methodName); }
-
         public void SendMessage(string methodName, object value) { go.SendMessage(methodName, value); }
 
-        public void SendMessage(string methodName, object value, SendMessageOptions options) { go.SendMessage(methodName, value, options); }
-
-        public void BroadcastMessage(string methodName) { go.BroadcastMessage(methodName); }
-
         public void BroadcastMessage(string methodName, object parameter) { go.BroadcastMessage(methodName, parameter); }
-
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { go.BroadcastMessage(methodName, parameter, options); }
 
         public void SendMessageUpwards(string methodName) { go.SendMessageUpwards(methodName); }
 
@@ -304,16 +283,7 @@ namespace UnityEngine
     {
         [SerializeField] bool m_Enabled = true;
 
-        public bool enabled
-        {
-            get { return m_Enabled; }
-            set
-            {
-                if (m_Enabled == value) return;
-                m_Enabled = value;
-                EngineHost.EnabledChanged(this);
-            }
-        }
+        public bool enabled { get { return m_Enabled; } }
     }
 
     public class MonoBehaviour : Behaviour
@@ -449,10 +419,6 @@ namespace UnityEngine
         }
 
         public Vector3 forward { get { return rotation * Vector3.forward; } }
-
-        public Vector3 right { get { return rotation * Vector3.right; } }
-
-        public Vector3 up { get { return rotation * Vector3.up; } }
 
         public Vector3 TransformPoint(Vector3 p)
         {

@@ -66,8 +66,6 @@ namespace UnityEngine
                     catch (Exception e) { Debug.LogException(e); }
                 }
             RunCoroutines();
-            foreach (MonoBehaviour b in now)
-                if (Live(b) && b.started) Call(b, "LateUpdate", null);
             foreach (var d in destroyQueue.ToArray())
                 if (d.Value <= Time.time)
                 {
@@ -149,11 +147,7 @@ namespace UnityEngine
                 b.awoken = true;
                 Call(b, "Awake", null);
             }
-            if (b.enabled && !b.enableCalled && !b.destroyed && b.gameObject.activeInHierarchy)
-            {
-                b.enableCalled = true;
-                Call(b, "OnEnable", null);
-            }
+            if (b.enabled && !b.destroyed && b.gameObject.activeInHierarchy) b.enableCalled = true;
         }
 
         static void Sleep(MonoBehaviour b)
@@ -163,14 +157,6 @@ namespace UnityEngine
                 b.enableCalled = false;
                 Call(b, "OnDisable", null);
             }
-        }
-
-        internal static void EnabledChanged(Behaviour c)
-        {
-            var b = c as MonoBehaviour;
-            if (b == null || !b.gameObject.inScene || !b.gameObject.activeInHierarchy) return;
-            if (b.enabled) Wake(b);
-            else Sleep(b);
         }
 
         internal static void ActivationChanged(GameObject g, bool was)
@@ -387,7 +373,6 @@ namespace UnityEngine
             var g = new GameObject(src.name, true);
             g.activeField = src.activeField;
             g.tag = src.tag;
-            g.layer = src.layer;
             if (src.transform is RectTransform) g.UseRectTransform();
             map[src] = g;
             map[src.transform] = g.transform;

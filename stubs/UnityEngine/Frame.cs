@@ -33,7 +33,6 @@ namespace UnityEngine
         static readonly bool[] down = new bool[3];
         static readonly bool[] up = new bool[3];
         static readonly HashSet<KeyCode> keysHeld = new HashSet<KeyCode>();
-        static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
         static readonly HashSet<KeyCode> keysUp = new HashSet<KeyCode>();
 
         public static bool GetMouseButtonDown(int button) { return down[button]; }
@@ -42,24 +41,19 @@ namespace UnityEngine
 
         public static bool GetMouseButtonUp(int button) { return up[button]; }
 
-        public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
-
-        public static bool GetKey(KeyCode key) { return keysHeld.Contains(key); }
-
         public static bool GetKeyUp(KeyCode key) { return keysUp.Contains(key); }
 
         internal static void Press(int b) { held[b] = true; down[b] = true; }
 
         internal static void Release(int b) { held[b] = false; up[b] = true; }
 
-        internal static void KeyPress(KeyCode k) { keysHeld.Add(k); keysDown.Add(k); }
+        internal static void KeyPress(KeyCode k) { keysHeld.Add(k); }
 
         internal static void KeyRelease(KeyCode k) { keysHeld.Remove(k); keysUp.Add(k); }
 
         internal static void EndFrame()
         {
             for (int i = 0; i < 3; i++) down[i] = up[i] = false;
-            keysDown.Clear();
             keysUp.Clear();
         }
 

@@ -37,19 +37,9 @@ namespace UnityEngine
             return new Vector2(a.x - b.x, a.y - b.y);
         }
 
-        public static Vector2 operator *(Vector2 a, float d)
-        {
-            return new Vector2(a.x * d, a.y * d);
-        }
-
         public static Vector2 operator *(float d, Vector2 a)
         {
             return new Vector2(a.x * d, a.y * d);
-        }
-
-        public static Vector2 operator /(Vector2 a, float d)
-        {
-            return new Vector2(a.x / d, a.y / d);
         }
 
         /// <summary>Drops z, as in Unity (used when a screen point is stored in a Vector2).</summary>
@@ -106,12 +96,6 @@ namespace UnityEngine
         public Vector3 normalized
         {
             get { return Normalize(this); }
-        }
-
-        /// <summary>Scales this vector to length 1 in place; a (nearly) zero vector becomes zero.</summary>
-        public void Normalize()
-        {
-            this = Normalize(this);
         }
 
         public static Vector3 Normalize(Vector3 value)
@@ -292,15 +276,6 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Rotation whose forward (+z) points along forward and whose up is as close to
-        /// Vector3.up as possible.
-        /// </summary>
-        public static Quaternion LookRotation(Vector3 forward)
-        {
-            return LookRotation(forward, Vector3.up);
-        }
-
-        /// <summary>
         /// Rotation whose forward (+z) points along forward and whose up (+y) lies in the plane
         /// of forward and upwards. A zero forward gives identity. If upwards is parallel to
         /// forward, the shortest rotation taking +z onto forward is returned.
@@ -440,7 +415,6 @@ namespace UnityEngine
     {
         public const float PI = (float)Math.PI;
         public const float Deg2Rad = (float)(Math.PI / 180.0);
-        public const float Rad2Deg = (float)(180.0 / Math.PI);
 
         public static float Abs(float f) { return Math.Abs(f); }
         public static int Abs(int value) { return Math.Abs(value); }
@@ -448,16 +422,8 @@ namespace UnityEngine
         public static float Floor(float f) { return (float)Math.Floor(f); }
         public static int FloorToInt(float f) { return (int)Math.Floor(f); }
 
-        /// <summary>Rounds to the nearest integer; halves go to the even neighbour (2.5 -> 2).</summary>
-        public static int RoundToInt(float f) { return (int)Math.Round(f, MidpointRounding.ToEven); }
-
         public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
-        public static float Sin(float f) { return (float)Math.Sin(f); }
-        public static float Cos(float f) { return (float)Math.Cos(f); }
-        public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
 
-        public static float Min(float a, float b) { return a < b ? a : b; }
-        public static int Min(int a, int b) { return a < b ? a : b; }
         public static float Max(float a, float b) { return a > b ? a : b; }
         public static int Max(int a, int b) { return a > b ? a : b; }
 
@@ -467,52 +433,12 @@ namespace UnityEngine
             if (value > max) return max;
             return value;
         }
-
-        public static int Clamp(int value, int min, int max)
-        {
-            if (value < min) return min;
-            if (value > max) return max;
-            return value;
-        }
-
-        /// <summary>a + (b - a) * t with t clamped to [0, 1].</summary>
-        public static float Lerp(float a, float b, float t)
-        {
-            return a + (b - a) * Clamp(t, 0f, 1f);
-        }
-
-        /// <summary>
-        /// True when a and b differ by less than a millionth of the larger magnitude, or by less
-        /// than a few float epsilons near zero.
-        /// </summary>
-        public static bool Approximately(float a, float b)
-        {
-            float scale = Math.Max(Math.Abs(a), Math.Abs(b));
-            return Math.Abs(b - a) < Math.Max(1e-6f * scale, float.Epsilon * 8f);
-        }
     }
 
-    /// <summary>
-    /// Shared random source. It starts unseeded; tests call InitState(seed) for a repeatable
-    /// sequence.
-    /// </summary>
+    /// <summary>Shared random source, unseeded.</summary>
     public static class Random
     {
-        private const int ValueSteps = 1 << 24;
-
         private static System.Random rng = new System.Random();
-
-        /// <summary>Restarts the sequence from seed; the same seed gives the same values.</summary>
-        public static void InitState(int seed)
-        {
-            rng = new System.Random(seed);
-        }
-
-        /// <summary>A float in [0, 1], both ends included.</summary>
-        public static float value
-        {
-            get { return rng.Next(0, ValueSteps + 1) / (float)ValueSteps; }
-        }
 
         /// <summary>An int in [min, max): max is excluded. Returns min when max &lt;= min.</summary>
         public static int Range(int min, int max)
@@ -520,12 +446,6 @@ namespace UnityEngine
             if (max <= min)
                 return min;
             return rng.Next(min, max);
-        }
-
-        /// <summary>A float in [min, max], both ends included.</summary>
-        public static float Range(float min, float max)
-        {
-            return min + (max - min) * value;
         }
     }
 
@@ -548,54 +468,6 @@ namespace UnityEngine
         public float y { get { return m_y; } set { m_y = value; } }
         public float width { get { return m_width; } set { m_width = value; } }
         public float height { get { return m_height; } set { m_height = value; } }
-
-        /// <summary>Left edge (= x); setting it moves x and keeps xMax where it is.</summary>
-        public float xMin
-        {
-            get { return m_x; }
-            set { float oldMax = xMax; m_x = value; m_width = oldMax - value; }
-        }
-
-        /// <summary>Right edge (= x + width); setting it changes width and keeps xMin.</summary>
-        public float xMax
-        {
-            get { return m_x + m_width; }
-            set { m_width = value - m_x; }
-        }
-
-        /// <summary>Low y edge (= y); setting it moves y and keeps yMax where it is.</summary>
-        public float yMin
-        {
-            get { return m_y; }
-            set { float oldMax = yMax; m_y = value; m_height = oldMax - value; }
-        }
-
-        /// <summary>High y edge (= y + height); setting it changes height and keeps yMin.</summary>
-        public float yMax
-        {
-            get { return m_y + m_height; }
-            set { m_height = value - m_y; }
-        }
-
-        public Vector2 center
-        {
-            get { return new Vector2(m_x + m_width / 2f, m_y + m_height / 2f); }
-        }
-
-        /// <summary>
-        /// True when point is inside: the min edges count as inside, the max edges do not. A
-        /// rect with negative width or height contains nothing.
-        /// </summary>
-        public bool Contains(Vector2 point)
-        {
-            return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax;
-        }
-
-        /// <summary>As Contains(Vector2); z is ignored.</summary>
-        public bool Contains(Vector3 point)
-        {
-            return Contains(new Vector2(point.x, point.y));
-        }
     }
 
     internal static class MathFormat

@@ -1,5 +1,5 @@
 // Stands in for Vuforia's OrientedBoundingBox: a 2D box on the screen (a recognised word's
-// outline): centre, half extents along its own axes, rotation in degrees.
+// outline): centre and half extents.
 using UnityEngine;
 
 namespace Vuforia
@@ -8,13 +8,11 @@ namespace Vuforia
     {
         private readonly Vector2 mCenter;
         private readonly Vector2 mHalfExtents;
-        private readonly float mRotation;
 
-        public OrientedBoundingBox(Vector2 center, Vector2 halfExtents, float rotation)
+        public OrientedBoundingBox(Vector2 center, Vector2 halfExtents)
         {
             mCenter = center;
             mHalfExtents = halfExtents;
-            mRotation = rotation;
         }
 
         public Vector2 Center
@@ -25,11 +23,6 @@ namespace Vuforia
         public Vector2 HalfExtents
         {
             get { return mHalfExtents; }
-        }
-
-        public float Rotation
-        {
-            get { return mRotation; }
         }
     }
 }
