@@ -214,8 +214,6 @@ namespace UnityEngine
             return go;
         }
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null); }
-
         public void SendMessage(string methodName, object value)
         {
             if (!EngineHost.Send(this, methodName, value))
