@@ -345,10 +345,9 @@ public class Appiphone : MonoBehaviour
              Debug.Log(www.text);
              string tempstr = www.text;
              // The reply is split on the letter 'o' and the second piece must be exactly "k", so a
-             // body of "ok" passes. A body with no 'o' gives a one-element array and s1[1] throws,
-             // which leaves zzz visible.
+             // body of "ok" passes. A body with no 'o' has no second piece and is refused.
              string[] s1 = tempstr.Split('o');
-             string str = s1[1];
+             string str = s1.Length > 1 ? s1[1] : string.Empty;
            
              if (str.Equals("k"))
              {

@@ -558,6 +558,10 @@ public partial class CamFoo : MonoBehaviour {
 	public void tongjidataRead(WWW www,string str){
 		var nummb = www.text;
 		string[] temp = nummb.Split(',');
+		// An error reply has fewer pieces: nothing is stored or sent, as when the lookup fails.
+		if (temp.Length < 5) {
+			return;
+		}
 		string mip = temp[1];
 		string mmsheng=temp[3];
 		string mmshi=temp[4];
@@ -597,13 +601,13 @@ public partial class CamFoo : MonoBehaviour {
 		StartCoroutine (tongjiinuuidFoo(muuid,mphonenum,book,ip,sheng,shi,mtime));
 	}
 	IEnumerator tongjiinFoo(string book,string ip,string sheng,string shi,string mtime){
-		WWW www=new WWW(Config.url116+"tongjiin.php?mbook="+book+"&mip="+ip+"&msheng="+sheng+"&mshi="+shi+"&msys=android&mtime="+mtime);
+		WWW www=new WWW(Config.url116+"tongjiin.php?mbook="+book+"&mip="+ip+"&msheng="+Uri.EscapeDataString(sheng)+"&mshi="+Uri.EscapeDataString(shi)+"&msys=android&mtime="+mtime);
 		yield return www;
 		if (www.isDone && www.error == null){
 		}
 	}
 	IEnumerator tongjiinxxxFoo(string book,string ip,string sheng,string shi,string mtime,string muuid,string mphonenum){
-		WWW www=new WWW(Config.url116+"tongjiinxxx.php?mbook="+book+"&mip="+ip+"&msheng="+sheng+"&mshi="+shi+"&msys=android&mtime="+mtime+
+		WWW www=new WWW(Config.url116+"tongjiinxxx.php?mbook="+book+"&mip="+ip+"&msheng="+Uri.EscapeDataString(sheng)+"&mshi="+Uri.EscapeDataString(shi)+"&msys=android&mtime="+mtime+
 		"&muuid="+muuid+"&mphonenum="+mphonenum);
 		yield return www;
 		if (www.isDone && www.error == null){
@@ -614,8 +618,8 @@ public partial class CamFoo : MonoBehaviour {
 		string babydate=PlayerPrefs.GetString("babydate");
 		string phonename=PlayerPrefs.GetString("phonename");
 		string sysname=PlayerPrefs.GetString("sysname");
-		WWW www=new WWW(Config.url116+"tongjiinuuid.php?muuid="+uuid+"&mphonenum="+phonenum+"&mbooknum=1&mbooks="+book+"&mip="+ip+"&msheng="+sheng+"&mshi="+shi+"&msys=android&mtime="+mtime+
-			"&babyname="+babyname+"&babydate="+babydate+"&phonename="+phonename+"&sysname="+sysname);
+		WWW www=new WWW(Config.url116+"tongjiinuuid.php?muuid="+uuid+"&mphonenum="+phonenum+"&mbooknum=1&mbooks="+book+"&mip="+ip+"&msheng="+Uri.EscapeDataString(sheng)+"&mshi="+Uri.EscapeDataString(shi)+"&msys=android&mtime="+mtime+
+			"&babyname="+Uri.EscapeDataString(babyname)+"&babydate="+babydate+"&phonename="+Uri.EscapeDataString(phonename)+"&sysname="+Uri.EscapeDataString(sysname));
 		yield return www;
 		if (www.isDone && www.error == null){
 		}

@@ -702,8 +702,7 @@ public partial class CamFoo : MonoBehaviour {
 	/// <summary>
 	/// Parses the IP lookup reply by splitting on commas and quotes rather than with a JSON parser.
 	/// It assumes the IP is in the second comma field and the province and city are in the fourth
-	/// and fifth. If the reply has fewer fields or quotes, the indexing throws and nothing is
-	/// stored.
+	/// and fifth. A reply with fewer fields, such as an error reply, stores nothing.
 	/// </summary>
 	public void ffftongjidataRead(WWW www) {
 		string shuju = www.text;
@@ -711,6 +710,9 @@ public partial class CamFoo : MonoBehaviour {
 		// Index 4 is read, so the reply needs at least five comma-separated pieces. A comma inside
 		// any earlier value shifts every later index.
 		string[] c = shuju.Split(',');
+		if (c.Length < 5) {
+			return;
+		}
 		string xete = c[1];
 		string google = c[3];
 		string instagram = c[4];

@@ -36,6 +36,11 @@ public class LoadData : MonoBehaviour {
             //应用之后，指定重新开启追踪器
             tracker.Start();
         }
+        else
+        {
+            // A data set that could not be loaded is not kept in the tracker.
+            tracker.DestroyDataSet(dataSet, false);
+        }
     }
 
 

@@ -1173,7 +1173,7 @@ public class Mo : IModelController
             string filename = Application.persistentDataPath + "/" + currname + ".mp4";
             File.WriteAllBytes(filename, downBytes);
 
-            FileInfo ft = new FileInfo(filename);
+            FileInfo ft = new FileInfo(Application.persistentDataPath + "/downlist.txt");
             StreamWriter sw;
             if (!ft.Exists)
             {
@@ -1219,7 +1219,7 @@ public class Mo : IModelController
             string filename = Application.persistentDataPath + "/" + gifname + ".gif";
             System.IO.File.WriteAllBytes(filename, downBytes);
 
-            FileInfo ft = new FileInfo(filename);
+            FileInfo ft = new FileInfo(Application.persistentDataPath + "/downlist.txt");
             StreamWriter sw;
             if (!ft.Exists)
             {
@@ -1242,15 +1242,18 @@ public class Mo : IModelController
                     Directory.CreateDirectory(destination);
                 }
                 destination = destination + "/" + gifname + ".gif";
+                System.IO.File.WriteAllBytes(destination, downBytes);
             }
-            System.IO.File.WriteAllBytes(destination, downBytes);
         }
         else {
             neterrorFoot();
         }
 
         StartCoroutine(LoadMainGameObject(Config.url114 + Config.bookpath + "/" + gifname + ".assetbundle", gifname, v3));
-        www.assetBundle.Unload(false);
+        if (www.assetBundle != null)
+        {
+            www.assetBundle.Unload(false);
+        }
 
     }
 
@@ -2328,7 +2331,7 @@ public class Mo : IModelController
             string filename = Application.persistentDataPath + "/" + gifname + ".gif";
             System.IO.File.WriteAllBytes(filename, downBytes);
 
-            FileInfo ft = new FileInfo(filename);
+            FileInfo ft = new FileInfo(Application.persistentDataPath + "/downlist.txt");
             StreamWriter sw;
             if (!ft.Exists)
             {
@@ -2351,14 +2354,17 @@ public class Mo : IModelController
                     Directory.CreateDirectory(destination);
                 }
                 destination = destination + "/" + gifname + ".gif";
+                System.IO.File.WriteAllBytes(destination, downBytes);
             }
-            System.IO.File.WriteAllBytes(destination, downBytes);
         }
         else {
             neterrorFoot();
         }
         StartCoroutine(mp4LoadGameObject(Config.url114 + Config.bookpath + "/" + gifname + ".assetbundle", TrackName, v3, "ar"));
-        www.assetBundle.Unload(false);
+        if (www.assetBundle != null)
+        {
+            www.assetBundle.Unload(false);
+        }
     }
 
     public void pintuunloadFoo() {

@@ -36,6 +36,7 @@ public class Xiezitest : MonoBehaviour {
 			// its loaded assets, so the music stays usable.
 			bundle.assetBundle.Unload(false);
 		}
+		bundle.Dispose();
 
 	}
 }

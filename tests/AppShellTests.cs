@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using Microsoft.AspNetCore.Builder;
 using UnityEngine;
 using Vuforia;
 using Xunit;
@@ -141,7 +142,7 @@ public class AppShellTests : EngineTest, IDisposable
         StartApp();
         Frames(1);
         Assert.Equal("", PlayerPrefs.GetString("sheng"));
-        Assert.ThrowsAny<Exception>(() => CamFoo.Instance.ffftongjidataRead(new WWW(Config.s116 + "jiankong.txt")));
+        CamFoo.Instance.ffftongjidataRead(new WWW(Config.s116 + "jiankong.txt"));
         Assert.Equal("", PlayerPrefs.GetString("sheng"));
         Assert.Equal("", PlayerPrefs.GetString("ip"));
     }
@@ -242,6 +243,19 @@ public class AppShellTests : EngineTest, IDisposable
         Frames(2);
         Assert.True(Signup.tishi.activeSelf);
         Assert.Equal("", PlayerPrefs.GetString("iphone"));
+        Frames(101);
+        // a verification server that answers with an empty body: refused like a wrong code
+        var empty = WebApplication.CreateSlimBuilder().Build();
+        empty.Urls.Add("http://127.0.0.1:0");
+        empty.Run(ctx => System.Threading.Tasks.Task.CompletedTask);
+        empty.StartAsync().GetAwaiter().GetResult();
+        Environment.SetEnvironmentVariable("http_proxy", empty.Urls.First());
+        Signup.okFoo();
+        Frames(2);
+        Environment.SetEnvironmentVariable("http_proxy", GameServer.Address);
+        empty.StopAsync().GetAwaiter().GetResult();
+        Assert.True(Signup.tishi.activeSelf);
+        Assert.False(Signup.zzz.activeSelf);
         Frames(101);
         GameServer.Down.Add("class-a.example");
         Signup.okFoo();

@@ -59,6 +59,12 @@ namespace Vuforia
             return true;
         }
 
+        // False for a data set that is active or not made here; otherwise it is let go of.
+        public bool DestroyDataSet(DataSet dataSet, bool destroyTrackables)
+        {
+            return !mActiveDataSets.Contains(dataSet) && mDataSets.Remove(dataSet);
+        }
+
         public IEnumerable<DataSet> GetActiveDataSets()
         {
             return new List<DataSet>(mActiveDataSets);
