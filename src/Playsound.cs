@@ -192,7 +192,7 @@ public class Playsound : MonoBehaviour
 			model.transform.Rotate (Vector3.up * Time.deltaTime * 40);
 		} else
 			if (zhuan.Equals ("right")) {
-			model.transform.Rotate (Vector3.right * Time.deltaTime * 40);
+			model.transform.Rotate (Vector3.down * Time.deltaTime * 40);
 		}
 
 

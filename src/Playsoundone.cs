@@ -132,7 +132,7 @@ public class Playsoundone : MonoBehaviour {
 			model.transform.Rotate (Vector3.up * Time.deltaTime * 40);
 		} else
 			if (zhuan.Equals ("right")) {
-			model.transform.Rotate (Vector3.right * Time.deltaTime * 40);
+			model.transform.Rotate (Vector3.down * Time.deltaTime * 40);
 		}
 
 

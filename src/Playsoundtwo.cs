@@ -143,7 +143,7 @@ public class Playsoundtwo : MonoBehaviour
         }
         else if (zhuan.Equals("right"))
         {
-            model.transform.Rotate(Vector3.right * Time.deltaTime * 40);
+            model.transform.Rotate(Vector3.down * Time.deltaTime * 40);
         }
 
 

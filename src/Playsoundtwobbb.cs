@@ -51,7 +51,7 @@ public class Playsoundtwobbb : MonoBehaviour
         zhuan = "no";
         dx = "no";
 
-        zz = model.transform.rotation.y;
+        zz = model.transform.eulerAngles.y;
         xxx = model.transform.localScale.x;
         yyy = model.transform.localScale.y;
         zzz = model.transform.localScale.z;
@@ -115,8 +115,10 @@ public class Playsoundtwobbb : MonoBehaviour
                 {
                     {
                         Modelsound.Instance.PlayFoo(musicc);
-                        // model3 shows at once, and model2 comes back time2 seconds later.
+                        // model3 shows at once, and model2 comes back time2 seconds after the
+                        // last tap: a swap still pending from before is dropped.
                         WaitFoo3();
+                        StopAllCoroutines();
                         StartCoroutine(WaitFoo22());
                     }
                 }
@@ -130,6 +132,7 @@ public class Playsoundtwobbb : MonoBehaviour
                         {
                             Modelsound.Instance.PlayFoo(musicc);
                             WaitFoo3();
+                            StopAllCoroutines();
                             StartCoroutine(WaitFoo22());
                         }
                     }
@@ -164,8 +167,9 @@ public class Playsoundtwobbb : MonoBehaviour
             model.transform.localScale = new Vector3(xxx, yyy, zzz);
         }
 
-        else if (dx.Equals("xiao"))
+        else if (dx.Equals("xiao") && xxx > 0.01f && yyy > 0.01f && zzz > 0.01f)
         {
+            // Stops short of zero, so the model never turns inside out.
             xxx -= 0.01f;
             yyy -= 0.01f;
             zzz -= 0.01f;

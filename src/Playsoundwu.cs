@@ -76,7 +76,7 @@ public class Playsoundwu : MonoBehaviour
         }
         else if (zhuan.Equals("right"))
         {
-            model.transform.Rotate(Vector3.right * Time.deltaTime * 40);
+            model.transform.Rotate(Vector3.down * Time.deltaTime * 40);
         }
 
 

@@ -38,7 +38,10 @@ public class Timer
             {
                 b_Tricking = false;
 
-                tick();
+                if (tick != null)
+                {
+                    tick();
+                }
             }
         }
     }

@@ -212,9 +212,8 @@ public class Zimu : MonoBehaviour
         allbackFoo();
         Mo.Instance.pintuunloadFoo();
         string str = Config.pinturesult;
-        // With a single letter nothing is removed and zimuFoo is not called, so the row stays
-        // hidden after the tap.
-        if (str.Length > 1)
+        // Only an empty entry is left as it is; a single letter is removed like any other.
+        if (str.Length > 0)
         {
             // Example: with gongnum = 3 this removes the fourth letter of the full string, which
             // is the one shown on tile 1.

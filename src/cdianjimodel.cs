@@ -24,12 +24,13 @@ public class cdianjimodel : MonoBehaviour
         
     }
     /// <summary>
-    /// Every call starts a new coroutine, so repeated replays queue several advances to nextmodel.
+    /// Every call starts the timer again: an advance still pending from before is dropped.
     /// </summary>
     public void replayFoo()
     {
         if (istime)
         {
+            StopAllCoroutines();
             StartCoroutine(mytimeFoo());
         }
         Modelsound.Instance.PlayFoo(music);

@@ -22,7 +22,8 @@ public class cdianjimodelx : MonoBehaviour {
     {
         if (istime)
         {
-            // Each call adds another pending advance, because earlier timers are not stopped.
+            // Each call starts the timer again; an advance still pending from before is dropped.
+            StopAllCoroutines();
             StartCoroutine(mytimeFoo());
         }
         // Config.zhong picks the music clip and otherwise falls back to musicy.

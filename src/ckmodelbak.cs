@@ -735,7 +735,7 @@ public class ckmodelbak : MonoBehaviour
         if (ckmodelbak.zhuan.Equals("left"))
             this.model.transform.Rotate(Vector3.up * Time.deltaTime * 40f);
         else if (ckmodelbak.zhuan.Equals("right"))
-            this.model.transform.Rotate(Vector3.right * Time.deltaTime * 40f);
+            this.model.transform.Rotate(Vector3.down * Time.deltaTime * 40f);
         // While Mo.Instance.tuojiboo is true, scaling by dx, sda and sxiao is skipped. Rotation by
         // zhuan and by the direction flags still applies.
         if (!Mo.Instance.tuojiboo)

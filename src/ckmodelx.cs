@@ -204,7 +204,7 @@ public class ckmodelx : MonoBehaviour
         }
         else if (zhuan.Equals("right"))
         {
-            model.transform.Rotate(Vector3.right * Time.deltaTime * 40);
+            model.transform.Rotate(Vector3.down * Time.deltaTime * 40);
         }
 
         //双指缩放

@@ -24,6 +24,7 @@ public class gifsound : MonoBehaviour
     {
         if (istime)
         {
+            StopAllCoroutines();
             StartCoroutine(mytimeFoo());
         }
         Modelsound.Instance.PlayFoo(music);

@@ -224,7 +224,11 @@ public class onlyccc : MonoBehaviour
                 endMoveFoo();
             }
             Debug.Log("===");
-            Debug.Log(obj4p.transform.position);
+            // With fewer than four targets obj4p is not set.
+            if (obj4p != null)
+            {
+                Debug.Log(obj4p.transform.position);
+            }
             Debug.Log("---");
             Debug.Log(objp.transform.position);
 

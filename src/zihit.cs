@@ -26,13 +26,14 @@ public class zihit : MonoBehaviour
         }
     }
     /// <summary>
-    /// Called by zimodel.visibleFoo each time this model is shown again. Each call starts another
-    /// timer, and any earlier timer still pending also fires.
+    /// Called by zimodel.visibleFoo each time this model is shown again. Each call starts the timer
+    /// again, and an earlier timer still pending is dropped.
     /// </summary>
     public void replayFoo()
     {
         if (istime)
         {
+            StopAllCoroutines();
             StartCoroutine(mytimeFoo());
         }
         Modelsound.Instance.PlayFoo(music);

@@ -26,6 +26,7 @@ public class zihitx : MonoBehaviour
     {
         if (istime)
         {
+            StopAllCoroutines();
             StartCoroutine(mytimeFoo());
         }
 		// Config.zhong true plays music; false plays musicy. The choice is read on each call, so a
@@ -38,7 +39,7 @@ public class zihitx : MonoBehaviour
 
     }
     /// <summary>
-    /// Each replayFoo call with istime set queues another advance. Pending ones are not cancelled.
+    /// Each replayFoo call with istime set starts this again; a pending one is dropped.
     /// </summary>
     public IEnumerator mytimeFoo()
     {

@@ -990,8 +990,8 @@ public class zimodel : MonoBehaviour
             }
             else if (zhuan.Equals("right"))
             {
-                // Despite the name, "right" turns about the x axis rather than opposite to "left".
-                model.transform.Rotate(Vector3.right * 40 * Time.deltaTime);
+                // "right" turns about the same axis as "left", the other way.
+                model.transform.Rotate(Vector3.down * 40 * Time.deltaTime);
             }
 			
 					// While Mo.Instance.tuojiboo is true, all scaling is suspended but rotation

@@ -2142,14 +2142,14 @@ public class zimodelx : MonoBehaviour
                 {
 
                     // The rotation rate is 40 degrees per second, independent of frame rate.
-                    // "left" turns about the y axis, while "right" turns about the x axis.
+                    // "left" turns about the y axis, and "right" turns the other way about it.
                     model.transform.Rotate(Vector3.up * Time.deltaTime * 40);
 
                 }
                 else if (zhuan.Equals("right"))
                 {
 
-                    model.transform.Rotate(Vector3.right * Time.deltaTime * 40);
+                    model.transform.Rotate(Vector3.down * Time.deltaTime * 40);
 
                 }
 

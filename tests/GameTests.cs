@@ -48,7 +48,7 @@ public class GameTests : EngineTest
     }
 
     [Fact]
-    public void UnlistedWordLoadsNothingOneLetterTapKeepsItLongWordShowsItsLastTen()
+    public void UnlistedWordLoadsNothingOneLetterTapRemovesItLongWordShowsItsLastTen()
     {
         OpenBook("0002");
         Config.pinturesult = "act";
@@ -61,7 +61,8 @@ public class GameTests : EngineTest
         Mo.Instance.zimuFoo();
         Frames(10);
         Zimu.Instance.zi1Foo();
-        Assert.Equal("a", Config.pinturesult);
+        Frames(10);
+        Assert.Equal("", Config.pinturesult);
         Assert.False(Zimu.Instance.zio1.activeSelf);
 
         Config.pinturesult = "catdogcatdog";

@@ -49,6 +49,13 @@ public class ScanTests : EngineTest
         Click(Camera.main.WorldToScreenPoint(g.transform.position));
     }
 
+    /// <summary>Turned about its up axis alone, as the turn buttons turn a model.</summary>
+    static bool TurnedAboutUp(Transform model)
+    {
+        return Vector3.Distance(model.localRotation * Vector3.up, Vector3.up) < 0.001f
+            && Vector3.Distance(model.localRotation * Vector3.forward, Vector3.forward) > 0.01f;
+    }
+
     static bool Shown(GameObject model, string path)
     {
         return model.transform.Find(path).gameObject.activeSelf;
@@ -91,7 +98,7 @@ public class ScanTests : EngineTest
     }
 
     [Fact]
-    public void EachModelKindSpeaksOnItsPageAndAnswersATapAndTheTurnButton()
+    public void EachModelKindSpeaksOnItsPageAndAnswersATapAndTheTurnAndShrinkButtons()
     {
         OpenBook();
         // page, narration when found, after a tap (Playsoundd and Playsoundwu take no tap)
@@ -106,7 +113,9 @@ public class ScanTests : EngineTest
             Assert.Equal(kinds[i, 2], Narration);
             Hold("btn", 5);
             // Playsoundd's Update reads no turn command
-            Assert.True(kinds[i, 0] == "clock" || model.transform.GetChild(0).localEulerAngles.magnitude > 1f, kinds[i, 0]);
+            Assert.True(kinds[i, 0] == "clock" || TurnedAboutUp(model.transform.GetChild(0)), kinds[i, 0]);
+            Hold("btnxiao", 120);
+            Assert.True(model.transform.GetChild(0).localScale.x > 0f, kinds[i, 0]);
             Lose(kinds[i, 0]);
         }
     }
@@ -123,6 +132,8 @@ public class ScanTests : EngineTest
             Assert.True(second.gameObject.activeSelf, page);
             Hold("btnsxiao", 1);
             Assert.True(second.parent.localScale.x < 1f, page);
+            Hold("btn", 5);
+            Assert.True(TurnedAboutUp(second.parent), page);
             Tap(second.gameObject);
             Assert.False(second.gameObject.activeSelf, page);
             UniGifTexture gif = model.GetComponentInChildren<UniGifTexture>();
@@ -152,6 +163,11 @@ public class ScanTests : EngineTest
         Assert.False(Scene.ARCamera.activeSelf);
         Assert.False(TrackerManager.Instance.GetTracker<ObjectTracker>().IsActive);
         Click(new Vector3(Screen.width / 2f, Screen.height / 2f, 0));
+        Frames(10);
+        // a tap on the way (the model has one target) starts the flight again from the start
+        float near = Vector3.Distance(fly.Find("cam").position, fly.Find("house/door").position);
+        Click(new Vector3(Screen.width / 2f, Screen.height / 2f, 0));
+        Assert.True(Vector3.Distance(fly.Find("cam").position, fly.Find("house/door").position) > near);
         Frames(100);
         Assert.Equal("house", fly.Find("house/cam").parent.name);
         mo.reOnlycFoo();
