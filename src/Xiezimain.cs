@@ -590,77 +590,77 @@ public class Xiezimain : MonoBehaviour {
     /// </summary>
     /// <param name="arrx">原有的X坐标参数</param>
     /// <param name="arry">原有的Y坐标参数</param>
-    /// <param name="arrxxx">新的X坐标参数</param>
-    /// <param name="arryxx">新的Y坐标参数</param>
-    private void addpointFoo(ArrayList arrx, ArrayList arry, ArrayList arrxxx, ArrayList arryxx)
+    /// <param name="zix">新的X坐标参数</param>
+    /// <param name="ziy">新的Y坐标参数</param>
+    private void addpointFoo(ArrayList arrx, ArrayList arry, ArrayList zix, ArrayList ziy)
     {
-        arrxxx.Clear();
-        arryxx.Clear();
+        zix.Clear();
+        ziy.Clear();
         for (int i = 1; i < arrx.Count; i++)
         {
             // Each entry is text from the stroke data. Convert.ToInt32 accepts integer text only,
             // so "12.5" or an empty entry such as one left by a trailing comma throws
             // FormatException.
-            float num1 = Convert.ToInt32(arrx[i]);
-            float num2 = Convert.ToInt32(arrx[i - 1]);
-            float num3 = Convert.ToInt32(arry[i]);
-            float num4 = Convert.ToInt32(arry[i - 1]);
+            float x = Convert.ToInt32(arrx[i]);
+            float lastx = Convert.ToInt32(arrx[i - 1]);
+            float y = Convert.ToInt32(arry[i]);
+            float lasty = Convert.ToInt32(arry[i - 1]);
             // When dx equals dy, including a repeated point, the y branch is taken. If the larger
             // difference is under 20, the step count floors to 0. The division then gives infinity
             // or NaN, but the loop does not run, so only the end point is added.
-            if (Mathf.Abs(num1 - num2) > Math.Abs(num3 - num4))
+            if (Mathf.Abs(x - lastx) > Math.Abs(y - lasty))
             {
                 // Steps are rounded down. A 59-unit run gives 2 points 20 apart, and the leftover
                 // 19 is covered by the end point added after the loop.
-                float temp = Mathf.Floor(Mathf.Abs(num1 - num2) / 20);
-                float temp2 = Mathf.Abs(num3 - num4) / temp;
-                for (int k = 0; k < temp; k++)
+                float steps = Mathf.Floor(Mathf.Abs(x - lastx) / 20);
+                float step = Mathf.Abs(y - lasty) / steps;
+                for (int k = 0; k < steps; k++)
                 {
-                    if (num1 > num2)
+                    if (x > lastx)
                     {
-                        arrxxx.Add(Mathf.Floor(num2 + k * 20));
+                        zix.Add(Mathf.Floor(lastx + k * 20));
                     }
                     else
                     {
-                        arrxxx.Add(Mathf.Floor(num2 - k * 20));
+                        zix.Add(Mathf.Floor(lastx - k * 20));
                     }
-                    if (num3 > num4)
+                    if (y > lasty)
                     {
-                        arryxx.Add(Mathf.Floor(num4 + k * temp2));
+                        ziy.Add(Mathf.Floor(lasty + k * step));
                     }
                     else
                     {
-                        arryxx.Add(Mathf.Floor(num4 - k * temp2));
+                        ziy.Add(Mathf.Floor(lasty - k * step));
                     }
                 }
-                arrxxx.Add(num1);
-                arryxx.Add(num3);
+                zix.Add(x);
+                ziy.Add(y);
             }
             else
             {
-                float temp1 = Mathf.Floor(Mathf.Abs(num3 - num4) / 20);
-                float temp2 = Mathf.Abs(num1 - num2) / temp1;
-                for (int k = 0; k < temp1; k++)
+                float steps = Mathf.Floor(Mathf.Abs(y - lasty) / 20);
+                float step = Mathf.Abs(x - lastx) / steps;
+                for (int k = 0; k < steps; k++)
                 {
-                    if (num3 > num4)
+                    if (y > lasty)
                     {
-                        arryxx.Add(Mathf.Floor(num4 + k * 20));
+                        ziy.Add(Mathf.Floor(lasty + k * 20));
                     }
                     else
                     {
-                        arryxx.Add(Mathf.Floor(num4 - k * 20));
+                        ziy.Add(Mathf.Floor(lasty - k * 20));
                     }
-                    if (num1 > num2)
+                    if (x > lastx)
                     {
-                        arrxxx.Add(Mathf.Floor(num2 + k * temp2));
+                        zix.Add(Mathf.Floor(lastx + k * step));
                     }
                     else
                     {
-                        arrxxx.Add(Mathf.Floor(num2 - k * temp2));
+                        zix.Add(Mathf.Floor(lastx - k * step));
                     }
                 }
-                arrxxx.Add(num1);
-                arryxx.Add(num3);
+                zix.Add(x);
+                ziy.Add(y);
             }
         }
     }
