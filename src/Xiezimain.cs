@@ -502,8 +502,8 @@ public class Xiezimain : MonoBehaviour {
     bool currbinameFoo(string ziname)
     {
         string[] arrname = ziname.Split('i');
-        int a = Convert.ToInt32(arrname[1]);
-        if (a == currbi)
+        int bi = Convert.ToInt32(arrname[1]);
+        if (bi == currbi)
         {
             return true;
         }
