@@ -420,8 +420,7 @@ public class Xieziauto : MonoBehaviour {
 	
         // The name is split on 'i', and the third piece must be the stroke number. For example,
         // "bihi3" splits into "b", "h" and "3", giving 3.
-        string names = gameObject.name;
-		string[] tempstr=names.Split('i');
+		string[] tempstr=gameObject.name.Split('i');
 		// Throws if the name has fewer than two 'i' characters or if the third piece is not an
 		// integer.
 		numbi = Convert.ToInt32(tempstr[2]);
