@@ -118,16 +118,16 @@ public class Playsoundtwo : MonoBehaviour
 
     void Update()
     {
-        RaycastHit hint = new RaycastHit();
+        RaycastHit hit = new RaycastHit();
 
         if (Input.GetMouseButtonDown(0))
         {
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-            if (Physics.Raycast(ray, out hint))
+            if (Physics.Raycast(ray, out hit))
             {
-                Debug.Log(model.name + "====================" + hint.transform.name);
+                Debug.Log(model.name + "====================" + hit.transform.name);
                 // The match is by name, so any hit object sharing the model's name counts.
-                if (model.name.Equals(hint.transform.name))
+                if (model.name.Equals(hit.transform.name))
                 {
                     {
                         Modelsound.Instance.PlayFoo(musich);

@@ -103,15 +103,15 @@ public class Playsoundtwobbb : MonoBehaviour
     }
     void Update()
     {
-        RaycastHit hint = new RaycastHit();
+        RaycastHit hit = new RaycastHit();
 
         if (Input.GetMouseButtonDown(0))
         {
             Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-            if (Physics.Raycast(ray, out hint))
+            if (Physics.Raycast(ray, out hit))
             {
-                Debug.Log(model.name + "====================" + hint.transform.name);
-                if (model.name.Equals(hint.transform.name))
+                Debug.Log(model.name + "====================" + hit.transform.name);
+                if (model.name.Equals(hit.transform.name))
                 {
                     {
                         Modelsound.Instance.PlayFoo(musicc);
@@ -126,7 +126,7 @@ public class Playsoundtwobbb : MonoBehaviour
                 {
                     // A hit on an object named "m" also counts when the model is named m1, m2 or
                     // m3.
-                    if (hint.transform.name.Equals("m"))
+                    if (hit.transform.name.Equals("m"))
                     {
                         if (model.name.Equals("m1") || model.name.Equals("m2") || model.name.Equals("m3"))
                         {
