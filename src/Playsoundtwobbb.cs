@@ -145,14 +145,12 @@ public class Playsoundtwobbb : MonoBehaviour
             // zz is used as a yaw in degrees and moves one degree per frame, so turn speed follows
             // frame rate: at 60 fps it turns 60 degrees per second.
             zz--;
-            Quaternion q = Quaternion.Euler(0, zz, 0);
-            model.transform.rotation = q;
+            model.transform.rotation = Quaternion.Euler(0, zz, 0);
         }
         else if (zhuan.Equals("right"))
         {
             zz++;
-            Quaternion q = Quaternion.Euler(0, zz, 0);
-            model.transform.rotation = q;
+            model.transform.rotation = Quaternion.Euler(0, zz, 0);
         }
 
 
