@@ -150,12 +150,10 @@ public class ckmodelbak : MonoBehaviour
             Modelsound.Instance.PlayFoo(this.music1);
         else
             Modelsound.Instance.PlayFoo(this.musicy1);
-        string name = this.model.name;
         // The name is split on '_' and only the first three parts are compared, case-sensitively,
         // with "gif". "car_gif" and "gif_a_b" match; "car_a_b_gif" and "GIF" do not. A name
         // without '_' gives one part, so split[0] always exists.
-        char[] separator = new char[1] { '_' };
-        string[] split = name.Split(separator);
+        string[] split = this.model.name.Split('_');
         string true_model = string.Empty;
         string true_category = string.Empty;
         string true_type = string.Empty;

@@ -206,8 +206,7 @@ public class zimodel : MonoBehaviour
         // The model counts as a GIF if any of the first three '_'-separated parts of its name is
         // exactly "gif". For example, "heart_gif" counts but "heartgif" does not. Parts after the
         // third are ignored.
-        string name = model.name;
-        string[] words = name.Split('_');
+        string[] words = model.name.Split('_');
         string a;
         string b;
         string c;
