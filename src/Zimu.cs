@@ -225,77 +225,68 @@ public class Zimu : MonoBehaviour
     {
         allbackFoo();
         Mo.Instance.pintuunloadFoo();
-        string str = Config.pinturesult;
         // Config.pinturesult must still have at least 2 + gongnum characters when this runs, or
         // Remove throws ArgumentOutOfRangeException. resetFoo shows tile 2 only for strings that
         // had a letter at that index.
-        Config.pinturesult = str.Remove(1 + gongnum, 1);
+        Config.pinturesult = Config.pinturesult.Remove(1 + gongnum, 1);
         Mo.Instance.zimuFoo(); 
     }
     public void zi3Foo()
     {
         allbackFoo();
         Mo.Instance.pintuunloadFoo();
-        string str = Config.pinturesult;
-        Config.pinturesult = str.Remove(2 + gongnum, 1);
+        Config.pinturesult = Config.pinturesult.Remove(2 + gongnum, 1);
         Mo.Instance.zimuFoo(); 
     }
     public void zi4Foo()
     {
         allbackFoo();
         Mo.Instance.pintuunloadFoo();
-        string str = Config.pinturesult;
-        Config.pinturesult = str.Remove(3 + gongnum, 1);
+        Config.pinturesult = Config.pinturesult.Remove(3 + gongnum, 1);
         Mo.Instance.zimuFoo(); 
     }
     public void zi5Foo()
     {
         allbackFoo();
         Mo.Instance.pintuunloadFoo();
-        string str = Config.pinturesult;
-        Config.pinturesult = str.Remove(4 + gongnum, 1);
+        Config.pinturesult = Config.pinturesult.Remove(4 + gongnum, 1);
         Mo.Instance.zimuFoo(); 
     }
     public void zi6Foo()
     {
         allbackFoo();
         Mo.Instance.pintuunloadFoo();
-        string str = Config.pinturesult;
-        Config.pinturesult = str.Remove(5 + gongnum, 1);
+        Config.pinturesult = Config.pinturesult.Remove(5 + gongnum, 1);
         Mo.Instance.zimuFoo(); 
     }
     public void zi7Foo()
     {
         allbackFoo();
         Mo.Instance.pintuunloadFoo();
-        string str = Config.pinturesult;
-        Config.pinturesult = str.Remove(6 + gongnum, 1);
+        Config.pinturesult = Config.pinturesult.Remove(6 + gongnum, 1);
         Mo.Instance.zimuFoo(); 
     }
     public void zi8Foo()
     {
         allbackFoo();
         Mo.Instance.pintuunloadFoo();
-        string str = Config.pinturesult;
-        Config.pinturesult = str.Remove(7 + gongnum, 1);
+        Config.pinturesult = Config.pinturesult.Remove(7 + gongnum, 1);
         Mo.Instance.zimuFoo(); 
     }
     public void zi9Foo()
     {
         allbackFoo();
         Mo.Instance.pintuunloadFoo();
-        string str = Config.pinturesult;
-        Config.pinturesult = str.Remove(8 + gongnum, 1);
+        Config.pinturesult = Config.pinturesult.Remove(8 + gongnum, 1);
         Mo.Instance.zimuFoo(); 
     }
     public void zi10Foo()
     {
         allbackFoo();
         Mo.Instance.pintuunloadFoo();
-        string str = Config.pinturesult;
         // Tile 10 is the last tile resetFoo shows. With more than ten letters, 9 + gongnum equals
         // length - 1, so this removes the final letter.
-        Config.pinturesult = str.Remove(9 + gongnum, 1);
+        Config.pinturesult = Config.pinturesult.Remove(9 + gongnum, 1);
         Mo.Instance.zimuFoo(); 
     }
     public void zi11Foo()
