@@ -4,9 +4,6 @@ using UnityEngine;
 /// Swaps the material on this object's Renderer in response to commands.
 /// </summary>
 public class changes : MonoBehaviour {
-    public changes()
-    {
-    }
     // Use this for initialization
     void Start () {
 	

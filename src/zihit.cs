@@ -13,9 +13,6 @@ public class zihit : MonoBehaviour
     public bool istime;
     public float mytime;
     public string nextmodel;
-    public zihit()
-    {
-    }
     void Start()
     {
         // Narration starts as soon as the object first becomes active, before any tap or timer.

@@ -14,9 +14,6 @@ public class zihitx : MonoBehaviour
     public bool istime;
     public float mytime;
     public string nextmodel;
-    public zihitx()
-    {
-    }
     // Use this for initialization
     void Start()
     {

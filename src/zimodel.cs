@@ -167,12 +167,6 @@ public class zimodel : MonoBehaviour
     /// xxxx.
     /// </summary>
     public float zz,xx,xxx,xxxx,yyy,zzz;
-    static Dictionary<string, int> ms;
-    static Dictionary<string, int> mt;
-    static Dictionary<string, int> mu;
-    public zimodel()
-    {
-    }
     // Use this for initialization
     void Start()
     {
