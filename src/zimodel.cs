@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 
 /// <summary>
 /// Shows one of up to thirty slot models at a time and plays the narration for the current slot in
