@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 
 /// <summary>
 /// Shows one of up to thirty slot models at a time and plays the narration for the current slot in
@@ -167,12 +166,6 @@ public class zimodel : MonoBehaviour
     /// xxxx.
     /// </summary>
     public float zz,xx,xxx,xxxx,yyy,zzz;
-    static Dictionary<string, int> ms;
-    static Dictionary<string, int> mt;
-    static Dictionary<string, int> mu;
-    public zimodel()
-    {
-    }
     // Use this for initialization
     void Start()
     {
@@ -206,8 +199,7 @@ public class zimodel : MonoBehaviour
         // The model counts as a GIF if any of the first three '_'-separated parts of its name is
         // exactly "gif". For example, "heart_gif" counts but "heartgif" does not. Parts after the
         // third are ignored.
-        string name = model.name;
-        string[] words = name.Split('_');
+        string[] words = model.name.Split('_');
         string a;
         string b;
         string c;
