@@ -686,10 +686,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[1];
             string c = strarr[2];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -714,10 +712,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[3];
             string c = strarr[4];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -738,10 +734,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[5];
             string c = strarr[6];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -763,10 +757,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[7];
             string c = strarr[8];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -787,10 +779,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[9];
             string c = strarr[10];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -811,10 +801,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[11];
             string c = strarr[12];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -835,10 +823,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[13];
             string c = strarr[14];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -859,10 +845,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[15];
             string c = strarr[16];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -883,10 +867,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[17];
             string c = strarr[18];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -907,10 +889,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[19];
             string c = strarr[20];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -931,10 +911,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[21];
             string c = strarr[22];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -955,10 +933,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[23];
             string c = strarr[24];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -979,10 +955,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[25];
             string c = strarr[26];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -1003,10 +977,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[27];
             string c = strarr[28];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -1027,10 +999,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[29];
             string c = strarr[30];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -1051,10 +1021,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[31];
             string c = strarr[32];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -1075,10 +1043,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[33];
             string c = strarr[34];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -1099,10 +1065,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[35];
             string c = strarr[36];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -1123,10 +1087,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[37];
             string c = strarr[38];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -1147,10 +1109,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[39];
             string c = strarr[40];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -1171,10 +1131,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[41];
             string c = strarr[42];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -1195,10 +1153,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[43];
             string c = strarr[44];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -1219,10 +1175,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[45];
             string c = strarr[46];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -1243,10 +1197,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[47];
             string c = strarr[48];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -1267,10 +1219,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[49];
             string c = strarr[50];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -1291,10 +1241,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[51];
             string c = strarr[52];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -1315,10 +1263,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[53];
             string c = strarr[54];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -1339,10 +1285,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[55];
             string c = strarr[56];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -1363,10 +1307,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[57];
             string c = strarr[58];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
@@ -1387,10 +1329,8 @@ public class Xiezimain : MonoBehaviour {
         {
             string b = strarr[59];
             string c = strarr[60];
-            string[] strarrb = null;
-            strarrb = b.Split(':');
-            string[] strarrc = null;
-            strarrc = c.Split(':');
+            string[] strarrb = b.Split(':');
+            string[] strarrc = c.Split(':');
             strx = strarrb[1];
             stry = strarrc[1];
             string[] str2x = strx.Split(',');
