@@ -154,8 +154,8 @@ public class Mo : IModelController
 	public int numshan;
     private int num114;
     private int num116;
-    private int netnum114;
-    private int netnum116;
+    private int netfail114;
+    private int netfail116;
 
 	void Awake()
 	{
@@ -276,7 +276,7 @@ public class Mo : IModelController
         yield return www;
         if (www.isDone &&www.error==null)
         {
-            netnum114 = 0;
+            netfail114 = 0;
             Config.url114 = Config.s114;
         }
         else
@@ -297,13 +297,13 @@ public class Mo : IModelController
         yield return www;
         if (www.isDone && www.error == null)
         {
-            netnum114 = 0;
+            netfail114 = 0;
             Config.url114 = Config.s114;
         }
         else
         {
             Config.url114 = Config.s39114;
-            netnum114 = 1;
+            netfail114 = 1;
         }
     }
 
@@ -318,7 +318,7 @@ public class Mo : IModelController
         yield return www;
         if (www.isDone && www.error == null)
         {
-            netnum116 = 0;
+            netfail116 = 0;
             Config.url116 = Config.s116;
         }
         else
@@ -339,13 +339,13 @@ public class Mo : IModelController
         yield return www;
         if (www.isDone && www.error == null)
         {
-            netnum116 = 0;
+            netfail116 = 0;
             Config.url116 = Config.s116;
         }
         else
         {
             Config.url116 = Config.s39116;
-            netnum116 = 1;
+            netfail116 = 1;
         }
     }
 
@@ -458,10 +458,10 @@ public class Mo : IModelController
 
     void Update () {
 
-        if (netnum114==1 && netnum116==1) {
+        if (netfail114==1 && netfail116==1) {
             netno.SetActive(true);
-            netnum114 = 0;
-            netnum116 = 0;
+            netfail114 = 0;
+            netfail116 = 0;
         }
         serverdjs += Time.deltaTime;
         if (serverdjs>(Config.setservertime)) {
