@@ -713,38 +713,38 @@ public partial class CamFoo : MonoBehaviour {
 		if (c.Length < 5) {
 			return;
 		}
-		string xete = c[1];
-		string google = c[3];
-		string instagram = c[4];
+		string ip = c[1];
+		string sheng = c[3];
+		string shi = c[4];
 		
 		
 		string timeuuid = DateTime.Now.ToString("yyyy-MM-dd");
 		
-		string[] test01 = xete.Split('"');
-		xete = test01[3];//结果ip
-		string[] test02 = google.Split('"');
-		xete = test01[3];//结果ip
+		string[] iparr = ip.Split('"');
+		ip = iparr[3];//结果ip
+		string[] shengarr = sheng.Split('"');
+		ip = iparr[3];//结果ip
 		
-		string[] test03 = instagram.Split('"');
-		xete = test01[3];//结果ip
+		string[] shiarr = shi.Split('"');
+		ip = iparr[3];//结果ip
 		
 		
 		// These pieces are expected to hold a single quoted value, such as "X", which splits to
 		// ["", "X", ""], so the value is at index 1.
-		google = test02[1];//结果sheng
-		instagram = test03[1];//结果shi
+		sheng = shengarr[1];//结果sheng
+		shi = shiarr[1];//结果shi
 		
 		// The "mm" keys keep their own copy of the lookup result, separate from the working keys
 		// written below.
-		PlayerPrefs.SetString("mmsheng",google);
-		PlayerPrefs.SetString("mmshi",instagram);
-		PlayerPrefs.SetString("mmip",xete);
+		PlayerPrefs.SetString("mmsheng",sheng);
+		PlayerPrefs.SetString("mmshi",shi);
+		PlayerPrefs.SetString("mmip",ip);
 		
 		// Writing "sheng" here stops Start from running the lookup again on later launches,
 		// because Start only starts it while "sheng" is empty.
-		PlayerPrefs.SetString("sheng",google);
-		PlayerPrefs.SetString("shi",instagram);
-		PlayerPrefs.SetString("ip",xete);
+		PlayerPrefs.SetString("sheng",sheng);
+		PlayerPrefs.SetString("shi",shi);
+		PlayerPrefs.SetString("ip",ip);
 	}
     // Use this for initialization
     void Start() {
