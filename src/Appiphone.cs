@@ -291,7 +291,7 @@ public class Appiphone : MonoBehaviour
         // txtname is a fixed non-empty literal, so the first check below never triggers.
         string txtname = "已去除";
 
-        string babyname = txtnian.text;
+        string babynian = txtnian.text;
         string babyyue = txtyue.text;
         string babydate = txtnian.text+txtyue.text;
      
@@ -305,7 +305,7 @@ public class Appiphone : MonoBehaviour
             tishiriqi.GetComponent<tishi>().vFoo();
             return;
         }
-        if (babyname == null || babyname == string.Empty)
+        if (babynian == null || babynian == string.Empty)
         {
             tishiriqi.SetActive(true);
             tishiriqi.GetComponent<tishi>().vFoo();
@@ -693,8 +693,8 @@ public class Appiphone : MonoBehaviour
 
         // The year is split out of a ':'-joined string so the first part is always the four-digit
         // year.
-        string[] mmddyy = System.DateTime.Now.ToString("yyyy:MM:dd").Split(':');
-        currnian = int.Parse(mmddyy[0]);
+        string[] yymmdd = System.DateTime.Now.ToString("yyyy:MM:dd").Split(':');
+        currnian = int.Parse(yymmdd[0]);
         // Offers the current year and the 15 before it, newest first, matching nn1..nn16 to the
         // grid order.
         nn1.text = currnian.ToString() + "年";
