@@ -1284,7 +1284,7 @@ public class Mo : IModelController
         }
         else {
             isdelmp4 = true;
-            GameObject fu = GameObject.Find(tname) as GameObject;
+            GameObject fu = GameObject.Find(tname);
             obj.transform.parent = fu.transform;
             obj.transform.position = v3;
             obj.transform.localRotation = Quaternion.identity;
@@ -1437,7 +1437,7 @@ public class Mo : IModelController
         }
         else
         {
-            GameObject fu = GameObject.Find(tname) as GameObject;
+            GameObject fu = GameObject.Find(tname);
             obj.transform.parent = fu.transform;
             obj.transform.position = v3;
             obj.transform.localRotation = Quaternion.identity;
@@ -2901,7 +2901,7 @@ public class Mo : IModelController
         Config.boosound = true;
         Modelsound.sname = tname;
 
-        GameObject fu = GameObject.Find(tname) as GameObject;
+        GameObject fu = GameObject.Find(tname);
         if (!isobjdq1)
         {
             objdq1 = Instantiate(bundle.assetBundle.mainAsset) as GameObject;
