@@ -1748,8 +1748,7 @@ public class Mo : IModelController
                 mytime = 600;
                 numshan = 0;
 
-                string ttt = TrackName;
-                string[] temppintu = ttt.Split('_');
+                string[] temppintu = TrackName.Split('_');
                 if (temppintu[1].Equals("dong"))
                 {
                     if (youdong)
@@ -1910,8 +1909,7 @@ public class Mo : IModelController
                     }
                 }
                 
-                string str = TrackName;
-                string[] tempatr = str.Split('_');
+                string[] tempatr = TrackName.Split('_');
                 string stryy1;
                 string stryy2;
                 string stryy3;
@@ -1990,7 +1988,6 @@ public class Mo : IModelController
 	public void reweizhiFoo(string TrackName,Vector3 v3)
 	{
 		string stx = TrackName;
-		string stry = TrackName;
 		string[] tempatr = stx.Split ('_');
 		string stryy1;
 		string stryy2;
@@ -2024,7 +2021,7 @@ public class Mo : IModelController
             else
             {
                 
-                string[] temppintu = stry.Split('_');
+                string[] temppintu = TrackName.Split('_');
                 int alls = temppintu.Length;
 
                 int curr = PlayerPrefs.GetInt(TrackName);
@@ -2436,8 +2433,7 @@ public class Mo : IModelController
 
     public void loseFoo(string tname)
 	{
-		string str = tname;
-		string[] tempatr = str.Split ('_');
+		string[] tempatr = tname.Split ('_');
 		string strx = tempatr [0];
 
         allwrongrightclose ();
@@ -2452,8 +2448,7 @@ public class Mo : IModelController
         {
             if (tname.Equals(Modelsound.sname))
             {
-                string taa = tname;
-                string[] tucricbb = taa.Split('_');
+                string[] tucricbb = tname.Split('_');
                 string strbbb;
                 string strbbb1;
                 string strbbb2;
@@ -2538,8 +2533,7 @@ public class Mo : IModelController
                 mytime = 600;
                 numshan = 0;
 
-                string ttt = tname;
-                string[] temppintu = ttt.Split('_');
+                string[] temppintu = tname.Split('_');
                 if (temppintu[1].Equals("dong"))
                 {
                     
@@ -2603,8 +2597,7 @@ public class Mo : IModelController
                     object strr = garrs.GetValue(t);
                     if (strr.Equals(tname))
                     {
-                        string str1 = tname;
-                        string[] tempatr1 = str1.Split('_');
+                        string[] tempatr1 = tname.Split('_');
                         string stryy1;
                         string stryy2;
                         string stryy3;
