@@ -2448,26 +2448,26 @@ public class Mo : IModelController
         {
             if (tname.Equals(Modelsound.sname))
             {
-                string[] tucricbb = tname.Split('_');
+                string[] tnames = tname.Split('_');
                 string strbbb;
                 string strbbb1;
                 string strbbb2;
-                if (tucricbb.Length < 2)
+                if (tnames.Length < 2)
                 {
-                    strbbb = tucricbb[0];
+                    strbbb = tnames[0];
                     strbbb1 = string.Empty;
                     strbbb2 = string.Empty;
                 }
-                else if (tucricbb.Length < 3)
+                else if (tnames.Length < 3)
                 {
-                    strbbb = tucricbb[0];
-                    strbbb1 = tucricbb[1];
+                    strbbb = tnames[0];
+                    strbbb1 = tnames[1];
                     strbbb2 = string.Empty;
                 }
                 else {
-                    strbbb = tucricbb[0];
-                    strbbb1 = tucricbb[1];
-                    strbbb2 = tucricbb[2];
+                    strbbb = tnames[0];
+                    strbbb1 = tnames[1];
+                    strbbb2 = tnames[2];
                 }
 
                 if (strbbb.Equals("mp4"))
