@@ -399,9 +399,7 @@ public class Mo : IModelController
     }
 
     public void reshibiecurrbookFoo() {
-        string timestr = "0";
-        string mytimestr = mytime.ToString();
-        if (mytimestr.Equals(timestr))
+        if (mytime.ToString().Equals("0"))
         {
             titleobj.SetActive(true);
             text.text = "本产品识别成功";
