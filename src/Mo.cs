@@ -614,8 +614,7 @@ public class Mo : IModelController
 
 	public void Read(WWW www)
 	{
-		string temp = www.text.ToString();
-		string[] tem = temp.Split ('=');
+		string[] tem = www.text.Split ('=');
 		string ver = tem [1];
 		string uurl = tem [3];
 		string content = tem [4];
@@ -679,8 +678,7 @@ public class Mo : IModelController
 		WWW www = new WWW (tempurl);
 		yield return www;
 		if (www.isDone && www.error == null) {
-			string str = www.text.ToString ();
-			string[] arr = str.Split ('=');
+			string[] arr = www.text.Split ('=');
 			string cforms = arr [0];
 			string cform = arr [1];
 			if (cform.Equals ("no")) {
@@ -1104,8 +1102,7 @@ public class Mo : IModelController
 
 	public void pathRead(WWW www)
 	{
-		string temp = www.text.ToString ();
-		string[] tem = temp.Split ('+');
+		string[] tem = www.text.Split ('+');
 
         for (int i = 3; i < tem.Length; i = i + 4)
         {
@@ -2239,8 +2236,7 @@ public class Mo : IModelController
     }
     public void mp4txtread(WWW www, string TrackName, Vector3 v3)
     {
-        string temp = www.text.ToString();
-        string[] tem = temp.Split('_');
+        string[] tem = www.text.Split('_');
 
         int alls = tem.Length;
 
