@@ -1131,8 +1131,7 @@ public class Mo : IModelController
 
     public void ismp4(string mp4name){
         string[] aa = mp4name.Split('-');
-        int bb = aa.Length;
-        alldownmp4(mp4name,bb-1,1);
+        alldownmp4(mp4name,aa.Length-1,1);
     }
     private void alldownmp4(string mp4name,int alls,int curr)
     {
@@ -2101,8 +2100,7 @@ public class Mo : IModelController
         }
         else if (stryy1.Equals("sx"))
         {
-            string temp1 = tempatr[1];
-            int mes = int.Parse(temp1);
+            int mes = int.Parse(tempatr[1]);
 
             int je = PlayerPrefs.GetInt(TrackName);
             if (je == 0)
@@ -2122,8 +2120,7 @@ public class Mo : IModelController
         }
         else if (stryy2.Equals("sx"))
         {
-            string temp1 = tempatr[2];
-            int mes = int.Parse(temp1);
+            int mes = int.Parse(tempatr[2]);
 
             int je = PlayerPrefs.GetInt(TrackName);
             if (je == 0)
@@ -2145,8 +2142,7 @@ public class Mo : IModelController
         }
         else if (stryy3.Equals("sx"))
         {
-            string temp1 = tempatr[3];
-            int mes = int.Parse(temp1);
+            int mes = int.Parse(tempatr[3]);
 
             int je = PlayerPrefs.GetInt(TrackName);
             if (je == 0)
@@ -2167,8 +2163,7 @@ public class Mo : IModelController
             StartCoroutine(LoadMainGameObject(Config.url114 + Config.bookpath + "/" + stx + ".assetbundle", TrackName, v3));
         }else if (stryy1.Equals("sj"))
         {
-            string temp1 = tempatr[1];
-            int mes = int.Parse(temp1);
+            int mes = int.Parse(tempatr[1]);
             
             int je = UnityEngine.Random.Range(0, mes);
             je = je + 1;
@@ -2177,8 +2172,7 @@ public class Mo : IModelController
         }
         else if (stryy2.Equals("sj"))
         {
-            string temp1 = tempatr[2];
-            int mes = int.Parse(temp1);
+            int mes = int.Parse(tempatr[2]);
 
             int je = UnityEngine.Random.Range(0, mes);
             je = je + 1;
@@ -2187,8 +2181,7 @@ public class Mo : IModelController
         }
         else if (stryy3.Equals("sj"))
         {
-            string temp1 = tempatr[3];
-            int mes = int.Parse(temp1);
+            int mes = int.Parse(tempatr[3]);
 
             int je = UnityEngine.Random.Range(0, mes);
             je = je + 1;
