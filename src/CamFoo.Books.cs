@@ -556,8 +556,7 @@ public partial class CamFoo : MonoBehaviour {
 		}
 	}
 	public void tongjidataRead(WWW www,string str){
-		var nummb = www.text;
-		string[] temp = nummb.Split(',');
+		string[] temp = www.text.Split(',');
 		// An error reply has fewer pieces: nothing is stored or sent, as when the lookup fails.
 		if (temp.Length < 5) {
 			return;
