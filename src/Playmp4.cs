@@ -18,8 +18,7 @@ public class Playmp4 : MonoBehaviour {
     IEnumerator playFoo(string mp4name, int alls, int curr)
     {
         string[] aa = mp4name.Split('-');
-        string filename = Application.persistentDataPath + "/" + aa[curr] + ".mp4";
-        Handheld.PlayFullScreenMovie(filename);
+        Handheld.PlayFullScreenMovie(Application.persistentDataPath + "/" + aa[curr] + ".mp4");
         yield return new WaitForEndOfFrame();
         if (alls == curr)
         {
