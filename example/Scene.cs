@@ -1,6 +1,6 @@
 // The start: builds the app's main scene in code, as Unity would load it from the scene file.
-// Every inspector reference that no job needs to be special is a blank placeholder named after
-// its field.
+// Every inspector reference that needs nothing special is a blank placeholder named after its
+// field.
 using System;
 using System.Collections;
 using System.Collections.Generic;

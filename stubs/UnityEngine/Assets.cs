@@ -5,8 +5,7 @@
 //
 // Assets are blank: a texture has only a name and the size read from its image header, a
 // sprite only a name. A prefab (the main asset of a bundle, or a
-// Resources/<path>.json file) is one JSON object per GameObject, described in
-// shared/DESIGN.md, "The prefab format":
+// Resources/<path>.json file) is one JSON object per GameObject:
 //
 //   { "name": "root", "active": true, "position": [0,0,0], "rotation": [0,90,0], "scale": [1,1,1],
 //     "components": [ { "type": "AudioSource", "clip": { "clip": "song", "length": 3.5 } },
