@@ -41,8 +41,7 @@ public static class Scene
         soundt.AddComponent<AudioSource>();
         soundt.AddComponent<Modelsoundt>();
 
-        GameObject camfoo = Root("CamFoo", roots);
-        CamFoo cf = camfoo.AddComponent<CamFoo>();
+        CamFoo cf = Root("CamFoo", roots).AddComponent<CamFoo>();
         cf.cam = ARCamera.GetComponent<Camera>();
         GameObject androide = Root("erweima", roots);
         androide.AddComponent<erweima>();

@@ -31,8 +31,7 @@ namespace UnityEngine
             float half = Screen.height / 2f;
             float x = (pos.x - Screen.width / 2f) / half * Tan;
             float y = (pos.y - half) / half * Tan;
-            Quaternion r = transform.rotation;
-            return new Ray(transform.position, r * new Vector3(x, y, 1f));
+            return new Ray(transform.position, transform.rotation * new Vector3(x, y, 1f));
         }
 
         public Vector3 WorldToScreenPoint(Vector3 p)

@@ -85,8 +85,7 @@ namespace Vuforia
             }
             foreach (string name in mTargetNames)
             {
-                GameObject go = new GameObject(name);
-                TrackableBehaviour tb = go.AddComponent<TrackableBehaviour>();
+                TrackableBehaviour tb = new GameObject(name).AddComponent<TrackableBehaviour>();
                 tb.InitTrackable(name);
                 mTrackables.Add(tb);
             }
