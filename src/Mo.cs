@@ -1278,8 +1278,7 @@ public class Mo : IModelController
         }
         else {
             isdelmp4 = true;
-            GameObject fu = GameObject.Find(tname);
-            obj.transform.parent = fu.transform;
+            obj.transform.parent = GameObject.Find(tname).transform;
             obj.transform.position = v3;
             obj.transform.localRotation = Quaternion.identity;
             obj.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -1291,8 +1290,7 @@ public class Mo : IModelController
         {
             if (tname.Equals(garrs.GetValue(i)))
             {
-                GameObject objj = garr.GetValue(i) as GameObject;
-                Destroy(objj);
+                Destroy(garr.GetValue(i) as GameObject);
                 garr.SetValue(null, i);
                 garr.SetValue(obj, i);
             }
@@ -1431,8 +1429,7 @@ public class Mo : IModelController
         }
         else
         {
-            GameObject fu = GameObject.Find(tname);
-            obj.transform.parent = fu.transform;
+            obj.transform.parent = GameObject.Find(tname).transform;
             obj.transform.position = v3;
             obj.transform.localRotation = Quaternion.identity;
             obj.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -1442,8 +1439,7 @@ public class Mo : IModelController
 		for (int i = 0; i < 1000; i++) 
 		{
 			if (tname.Equals (garrs.GetValue (i))) {
-				GameObject objj = garr.GetValue (i) as GameObject;
-				Destroy (objj);
+				Destroy (garr.GetValue (i) as GameObject);
 				garr.SetValue (null, i);
 				garr.SetValue (obj, i);
 			}
@@ -1462,8 +1458,7 @@ public class Mo : IModelController
         {
             if (Modelsound.sname.Equals(garrs.GetValue(i)))
             {
-                GameObject objj = garr.GetValue(i) as GameObject;
-                Destroy(objj);
+                Destroy(garr.GetValue(i) as GameObject);
                 garr.SetValue(null, i);
             }
         }
@@ -1842,11 +1837,9 @@ public class Mo : IModelController
                 else {
                     for (int i = 0; i < 1000; i++)
                     {
-                        object strr = garrs.GetValue(i);
-                        if (strr.Equals(Config.tuojiname))
+                        if (garrs.GetValue(i).Equals(Config.tuojiname))
                         {
-                            GameObject ggg = garr.GetValue(i) as GameObject;
-                            Destroy(ggg);
+                            Destroy(garr.GetValue(i) as GameObject);
                             garr.SetValue(null, i);
                             Config.tuojiname = "no";
                             break;
@@ -1862,11 +1855,9 @@ public class Mo : IModelController
                     {
                         for (int i = 0; i < 1000; i++)
                         {
-                            object strr = garrs.GetValue(i);
-                            if (strr.Equals(Config.hanziname))
+                            if (garrs.GetValue(i).Equals(Config.hanziname))
                             {
-                                GameObject ggg = garr.GetValue(i) as GameObject;
-                                Destroy(ggg);
+                                Destroy(garr.GetValue(i) as GameObject);
                                 garr.SetValue(null, i);
 
                                 Config.hanziname = "no";
@@ -1887,11 +1878,9 @@ public class Mo : IModelController
                     {
                         for (int i = 0; i < 1000; i++)
                         {
-                            object strr = garrs.GetValue(i);
-                            if (strr.Equals(Config.gamename))
+                            if (garrs.GetValue(i).Equals(Config.gamename))
                             {
-                                GameObject ggg = garr.GetValue(i) as GameObject;
-                                Destroy(ggg);
+                                Destroy(garr.GetValue(i) as GameObject);
                                 garr.SetValue(null, i);
 
                                 Config.gamename = "no";
@@ -2483,8 +2472,7 @@ public class Mo : IModelController
 
                 for (int i = 0; i < 1000; i++)
                 {
-                    object strr = garrs.GetValue(i);
-                    if (strr.Equals(tname))
+                    if (garrs.GetValue(i).Equals(tname))
                     {
                         Config.tuojiname = tname;
                         if (isdelmp4)
@@ -2499,8 +2487,7 @@ public class Mo : IModelController
                                 Destroy(obj);
                             }
                             obj = null;
-                            GameObject ggg = garr.GetValue(i) as GameObject;
-                            Destroy(ggg);
+                            Destroy(garr.GetValue(i) as GameObject);
                             garr.SetValue(null, i);
                         }
                         break;
@@ -2549,8 +2536,7 @@ public class Mo : IModelController
                         isqianfuti = false;
                         for (int i = 0; i < 1000; i++)
                         {
-                            object srrr = garrs.GetValue(i);
-                            if (srrr.Equals(tname))
+                            if (garrs.GetValue(i).Equals(tname))
                             {
                                 Config.tuojiname = "no";
                                 numboo = true;
@@ -2581,8 +2567,7 @@ public class Mo : IModelController
             {
                 for (int t = 0; t < 1000; t++)
                 {
-                    object strr = garrs.GetValue(t);
-                    if (strr.Equals(tname))
+                    if (garrs.GetValue(t).Equals(tname))
                     {
                         string[] tempatr1 = tname.Split('_');
                         string stryy1;
@@ -2627,8 +2612,7 @@ public class Mo : IModelController
                                 else {
 
                                     numboo = true;
-                                    GameObject ggg = garr.GetValue(t) as GameObject;
-                                    Destroy(ggg);
+                                    Destroy(garr.GetValue(t) as GameObject);
                                     garr.SetValue(null, t);
                                 }
                             }
@@ -2662,8 +2646,7 @@ public class Mo : IModelController
                                 }
                                 else {
                                     numboo = true;
-                                    GameObject ggg = garr.GetValue(t) as GameObject;
-                                    Destroy(ggg);
+                                    Destroy(garr.GetValue(t) as GameObject);
                                     garr.SetValue(null, t);
                                 }
                             }
@@ -2700,8 +2683,7 @@ public class Mo : IModelController
                             else {
                                 Config.tuojiname = "no";
                                 numboo = true;
-                                GameObject ggg = garr.GetValue(t) as GameObject;
-                                Destroy(ggg);
+                                Destroy(garr.GetValue(t) as GameObject);
                                 garr.SetValue(null, t);
                             }
                         }
@@ -2756,8 +2738,7 @@ public class Mo : IModelController
         {
             if (tname.Equals(garrspintu.GetValue(i)))
             {
-                GameObject objj = garrpintu.GetValue(i) as GameObject;
-                Destroy(objj);
+                Destroy(garrpintu.GetValue(i) as GameObject);
                 garrpintu.SetValue(null, i);
                 garrpintu.SetValue(obj, i);
             }
@@ -3088,11 +3069,9 @@ public class Mo : IModelController
         {
             for (int i = 0; i < 1000; i++)
             {
-                object strr = garrs.GetValue(i);
-                if (strr.Equals(Config.tuojiname))
+                if (garrs.GetValue(i).Equals(Config.tuojiname))
                 {
-                    GameObject ggg = garr.GetValue(i) as GameObject;
-                    Destroy(ggg);
+                    Destroy(garr.GetValue(i) as GameObject);
                     garr.SetValue(null, i);
                     Config.tuojiname = "no";
                     break;
@@ -3120,8 +3099,7 @@ public class Mo : IModelController
 
         for (int i = 0; i < 1000; i++)
         {
-            object strr = garrs.GetValue(i);
-            if (strr.Equals(Config.hanziname))
+            if (garrs.GetValue(i).Equals(Config.hanziname))
             {
                 Config.hanziboo = true;
                 CamFoo.Instance.line.SetActive(false);
@@ -3211,8 +3189,7 @@ public class Mo : IModelController
     {
         for (int i = 0; i < 1000; i++)
         {
-            object strr = garrs.GetValue(i);
-            if (strr.Equals(Config.gamename))
+            if (garrs.GetValue(i).Equals(Config.gamename))
             {
                 Config.gameboo = true;
                 CamFoo.Instance.line.SetActive(false);
