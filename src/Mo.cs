@@ -236,8 +236,7 @@ public class Mo : IModelController
 
         }
         else {
-            string[] tempstr = allmp4.Split('=');
-            foreach (string str in tempstr)
+            foreach (string str in allmp4.Split('='))
             {
                 PlayerPrefs.SetInt(str, 0);
             }
@@ -1111,14 +1110,10 @@ public class Mo : IModelController
             string curk3 = tem[i - 3] + "isgame";
             string curk4 = tem[i - 3] + "gotopath";
 
-            string[] aa1 = curk1.Split('k');
-            curk1 = aa1[1];
-            string[] aa2 = curk2.Split('k');
-            curk2 = aa2[1];
-            string[] aa3 = curk3.Split('k');
-            curk3 = aa3[1];
-            string[] aa4 = curk4.Split('k');
-            curk4 = aa4[1];
+            curk1 = curk1.Split('k')[1];
+            curk2 = curk2.Split('k')[1];
+            curk3 = curk3.Split('k')[1];
+            curk4 = curk4.Split('k')[1];
 
             PlayerPrefs.SetString(curk1, tem[i - 3]);//所有补药产品名称
             PlayerPrefs.SetString(curk2, tem[i - 2]);//补药公司名称
@@ -1130,13 +1125,11 @@ public class Mo : IModelController
 	}
 
     public void ismp4(string mp4name){
-        string[] aa = mp4name.Split('-');
-        alldownmp4(mp4name,aa.Length-1,1);
+        alldownmp4(mp4name,mp4name.Split('-').Length-1,1);
     }
     private void alldownmp4(string mp4name,int alls,int curr)
     {
-        string[] aa = mp4name.Split('-');
-        string aacurr = aa[curr];
+        string aacurr = mp4name.Split('-')[curr];
         string fileUrl = Config.url114 + Config.bookpath + "/" + aacurr + ".mp4";
         string filename = Application.persistentDataPath + "/" + aacurr + ".mp4";
         FileInfo file = new FileInfo(filename);
@@ -1515,8 +1508,7 @@ public class Mo : IModelController
         }
         else
         {
-            string[] tempatr = str.Split('_');
-            str = tempatr[0];
+            str = str.Split('_')[0];
         }
         return str;
     }
@@ -1562,8 +1554,7 @@ public class Mo : IModelController
             string tempstr = temppintu[i];
             if (tempstr.Equals(str11))
             {
-                string[] tttt = tempstr.Split('+');
-                if (strr1.Equals(tttt[0]))
+                if (strr1.Equals(tempstr.Split('+')[0]))
                 {
                     objd1.GetComponent<hudongrun>().setFoo(2000);
                     objd2.GetComponent<hudongrun>().setFoo(2000);
@@ -1574,8 +1565,7 @@ public class Mo : IModelController
                 }
                 break;
             }else if (tempstr.Equals(str22)) {
-                string[] tttt = tempstr.Split('+');
-                if (strr1.Equals(tttt[0]))
+                if (strr1.Equals(tempstr.Split('+')[0]))
                 {
                     objd1.GetComponent<hudongrun>().setFoo(2000);
                     objd2.GetComponent<hudongrun>().setFoo(2000);
@@ -2409,8 +2399,7 @@ public class Mo : IModelController
 
     public void loseFoo(string tname)
 	{
-		string[] tempatr = tname.Split ('_');
-		string strx = tempatr [0];
+		string strx = tname.Split ('_')[0];
 
         allwrongrightclose ();
         if (Config.hongboxboo) {
