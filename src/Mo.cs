@@ -154,8 +154,8 @@ public class Mo : IModelController
 	public int numshan;
     private int num114;
     private int num116;
-    private int netnum114;
-    private int netnum116;
+    private int netfail114;
+    private int netfail116;
 
 	void Awake()
 	{
@@ -236,8 +236,7 @@ public class Mo : IModelController
 
         }
         else {
-            string[] tempstr = allmp4.Split('=');
-            foreach (string str in tempstr)
+            foreach (string str in allmp4.Split('='))
             {
                 PlayerPrefs.SetInt(str, 0);
             }
@@ -276,7 +275,7 @@ public class Mo : IModelController
         yield return www;
         if (www.isDone &&www.error==null)
         {
-            netnum114 = 0;
+            netfail114 = 0;
             Config.url114 = Config.s114;
         }
         else
@@ -297,13 +296,13 @@ public class Mo : IModelController
         yield return www;
         if (www.isDone && www.error == null)
         {
-            netnum114 = 0;
+            netfail114 = 0;
             Config.url114 = Config.s114;
         }
         else
         {
             Config.url114 = Config.s39114;
-            netnum114 = 1;
+            netfail114 = 1;
         }
     }
 
@@ -318,7 +317,7 @@ public class Mo : IModelController
         yield return www;
         if (www.isDone && www.error == null)
         {
-            netnum116 = 0;
+            netfail116 = 0;
             Config.url116 = Config.s116;
         }
         else
@@ -339,13 +338,13 @@ public class Mo : IModelController
         yield return www;
         if (www.isDone && www.error == null)
         {
-            netnum116 = 0;
+            netfail116 = 0;
             Config.url116 = Config.s116;
         }
         else
         {
             Config.url116 = Config.s39116;
-            netnum116 = 1;
+            netfail116 = 1;
         }
     }
 
@@ -399,9 +398,7 @@ public class Mo : IModelController
     }
 
     public void reshibiecurrbookFoo() {
-        string timestr = "0";
-        string mytimestr = mytime.ToString();
-        if (mytimestr.Equals(timestr))
+        if (mytime.ToString().Equals("0"))
         {
             titleobj.SetActive(true);
             text.text = "本产品识别成功";
@@ -458,10 +455,10 @@ public class Mo : IModelController
 
     void Update () {
 
-        if (netnum114==1 && netnum116==1) {
+        if (netfail114==1 && netfail116==1) {
             netno.SetActive(true);
-            netnum114 = 0;
-            netnum116 = 0;
+            netfail114 = 0;
+            netfail116 = 0;
         }
         serverdjs += Time.deltaTime;
         if (serverdjs>(Config.setservertime)) {
@@ -616,8 +613,7 @@ public class Mo : IModelController
 
 	public void Read(WWW www)
 	{
-		string temp = www.text.ToString();
-		string[] tem = temp.Split ('=');
+		string[] tem = www.text.Split ('=');
 		string ver = tem [1];
 		string uurl = tem [3];
 		string content = tem [4];
@@ -681,8 +677,7 @@ public class Mo : IModelController
 		WWW www = new WWW (tempurl);
 		yield return www;
 		if (www.isDone && www.error == null) {
-			string str = www.text.ToString ();
-			string[] arr = str.Split ('=');
+			string[] arr = www.text.Split ('=');
 			string cforms = arr [0];
 			string cform = arr [1];
 			if (cform.Equals ("no")) {
@@ -1106,8 +1101,7 @@ public class Mo : IModelController
 
 	public void pathRead(WWW www)
 	{
-		string temp = www.text.ToString ();
-		string[] tem = temp.Split ('+');
+		string[] tem = www.text.Split ('+');
 
         for (int i = 3; i < tem.Length; i = i + 4)
         {
@@ -1116,14 +1110,10 @@ public class Mo : IModelController
             string curk3 = tem[i - 3] + "isgame";
             string curk4 = tem[i - 3] + "gotopath";
 
-            string[] aa1 = curk1.Split('k');
-            curk1 = aa1[1];
-            string[] aa2 = curk2.Split('k');
-            curk2 = aa2[1];
-            string[] aa3 = curk3.Split('k');
-            curk3 = aa3[1];
-            string[] aa4 = curk4.Split('k');
-            curk4 = aa4[1];
+            curk1 = curk1.Split('k')[1];
+            curk2 = curk2.Split('k')[1];
+            curk3 = curk3.Split('k')[1];
+            curk4 = curk4.Split('k')[1];
 
             PlayerPrefs.SetString(curk1, tem[i - 3]);//所有补药产品名称
             PlayerPrefs.SetString(curk2, tem[i - 2]);//补药公司名称
@@ -1135,14 +1125,11 @@ public class Mo : IModelController
 	}
 
     public void ismp4(string mp4name){
-        string[] aa = mp4name.Split('-');
-        int bb = aa.Length;
-        alldownmp4(mp4name,bb-1,1);
+        alldownmp4(mp4name,mp4name.Split('-').Length-1,1);
     }
     private void alldownmp4(string mp4name,int alls,int curr)
     {
-        string[] aa = mp4name.Split('-');
-        string aacurr = aa[curr];
+        string aacurr = mp4name.Split('-')[curr];
         string fileUrl = Config.url114 + Config.bookpath + "/" + aacurr + ".mp4";
         string filename = Application.persistentDataPath + "/" + aacurr + ".mp4";
         FileInfo file = new FileInfo(filename);
@@ -1284,8 +1271,7 @@ public class Mo : IModelController
         }
         else {
             isdelmp4 = true;
-            GameObject fu = GameObject.Find(tname) as GameObject;
-            obj.transform.parent = fu.transform;
+            obj.transform.parent = GameObject.Find(tname).transform;
             obj.transform.position = v3;
             obj.transform.localRotation = Quaternion.identity;
             obj.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -1297,8 +1283,7 @@ public class Mo : IModelController
         {
             if (tname.Equals(garrs.GetValue(i)))
             {
-                GameObject objj = garr.GetValue(i) as GameObject;
-                Destroy(objj);
+                Destroy(garr.GetValue(i) as GameObject);
                 garr.SetValue(null, i);
                 garr.SetValue(obj, i);
             }
@@ -1437,8 +1422,7 @@ public class Mo : IModelController
         }
         else
         {
-            GameObject fu = GameObject.Find(tname) as GameObject;
-            obj.transform.parent = fu.transform;
+            obj.transform.parent = GameObject.Find(tname).transform;
             obj.transform.position = v3;
             obj.transform.localRotation = Quaternion.identity;
             obj.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -1448,8 +1432,7 @@ public class Mo : IModelController
 		for (int i = 0; i < 1000; i++) 
 		{
 			if (tname.Equals (garrs.GetValue (i))) {
-				GameObject objj = garr.GetValue (i) as GameObject;
-				Destroy (objj);
+				Destroy (garr.GetValue (i) as GameObject);
 				garr.SetValue (null, i);
 				garr.SetValue (obj, i);
 			}
@@ -1468,8 +1451,7 @@ public class Mo : IModelController
         {
             if (Modelsound.sname.Equals(garrs.GetValue(i)))
             {
-                GameObject objj = garr.GetValue(i) as GameObject;
-                Destroy(objj);
+                Destroy(garr.GetValue(i) as GameObject);
                 garr.SetValue(null, i);
             }
         }
@@ -1526,8 +1508,7 @@ public class Mo : IModelController
         }
         else
         {
-            string[] tempatr = str.Split('_');
-            str = tempatr[0];
+            str = str.Split('_')[0];
         }
         return str;
     }
@@ -1573,8 +1554,7 @@ public class Mo : IModelController
             string tempstr = temppintu[i];
             if (tempstr.Equals(str11))
             {
-                string[] tttt = tempstr.Split('+');
-                if (strr1.Equals(tttt[0]))
+                if (strr1.Equals(tempstr.Split('+')[0]))
                 {
                     objd1.GetComponent<hudongrun>().setFoo(2000);
                     objd2.GetComponent<hudongrun>().setFoo(2000);
@@ -1585,8 +1565,7 @@ public class Mo : IModelController
                 }
                 break;
             }else if (tempstr.Equals(str22)) {
-                string[] tttt = tempstr.Split('+');
-                if (strr1.Equals(tttt[0]))
+                if (strr1.Equals(tempstr.Split('+')[0]))
                 {
                     objd1.GetComponent<hudongrun>().setFoo(2000);
                     objd2.GetComponent<hudongrun>().setFoo(2000);
@@ -1748,8 +1727,7 @@ public class Mo : IModelController
                 mytime = 600;
                 numshan = 0;
 
-                string ttt = TrackName;
-                string[] temppintu = ttt.Split('_');
+                string[] temppintu = TrackName.Split('_');
                 if (temppintu[1].Equals("dong"))
                 {
                     if (youdong)
@@ -1849,11 +1827,9 @@ public class Mo : IModelController
                 else {
                     for (int i = 0; i < 1000; i++)
                     {
-                        object strr = garrs.GetValue(i);
-                        if (strr.Equals(Config.tuojiname))
+                        if (garrs.GetValue(i).Equals(Config.tuojiname))
                         {
-                            GameObject ggg = garr.GetValue(i) as GameObject;
-                            Destroy(ggg);
+                            Destroy(garr.GetValue(i) as GameObject);
                             garr.SetValue(null, i);
                             Config.tuojiname = "no";
                             break;
@@ -1869,11 +1845,9 @@ public class Mo : IModelController
                     {
                         for (int i = 0; i < 1000; i++)
                         {
-                            object strr = garrs.GetValue(i);
-                            if (strr.Equals(Config.hanziname))
+                            if (garrs.GetValue(i).Equals(Config.hanziname))
                             {
-                                GameObject ggg = garr.GetValue(i) as GameObject;
-                                Destroy(ggg);
+                                Destroy(garr.GetValue(i) as GameObject);
                                 garr.SetValue(null, i);
 
                                 Config.hanziname = "no";
@@ -1894,11 +1868,9 @@ public class Mo : IModelController
                     {
                         for (int i = 0; i < 1000; i++)
                         {
-                            object strr = garrs.GetValue(i);
-                            if (strr.Equals(Config.gamename))
+                            if (garrs.GetValue(i).Equals(Config.gamename))
                             {
-                                GameObject ggg = garr.GetValue(i) as GameObject;
-                                Destroy(ggg);
+                                Destroy(garr.GetValue(i) as GameObject);
                                 garr.SetValue(null, i);
 
                                 Config.gamename = "no";
@@ -1910,8 +1882,7 @@ public class Mo : IModelController
                     }
                 }
                 
-                string str = TrackName;
-                string[] tempatr = str.Split('_');
+                string[] tempatr = TrackName.Split('_');
                 string stryy1;
                 string stryy2;
                 string stryy3;
@@ -1990,7 +1961,6 @@ public class Mo : IModelController
 	public void reweizhiFoo(string TrackName,Vector3 v3)
 	{
 		string stx = TrackName;
-		string stry = TrackName;
 		string[] tempatr = stx.Split ('_');
 		string stryy1;
 		string stryy2;
@@ -2024,7 +1994,7 @@ public class Mo : IModelController
             else
             {
                 
-                string[] temppintu = stry.Split('_');
+                string[] temppintu = TrackName.Split('_');
                 int alls = temppintu.Length;
 
                 int curr = PlayerPrefs.GetInt(TrackName);
@@ -2109,8 +2079,7 @@ public class Mo : IModelController
         }
         else if (stryy1.Equals("sx"))
         {
-            string temp1 = tempatr[1];
-            int mes = int.Parse(temp1);
+            int mes = int.Parse(tempatr[1]);
 
             int je = PlayerPrefs.GetInt(TrackName);
             if (je == 0)
@@ -2130,8 +2099,7 @@ public class Mo : IModelController
         }
         else if (stryy2.Equals("sx"))
         {
-            string temp1 = tempatr[2];
-            int mes = int.Parse(temp1);
+            int mes = int.Parse(tempatr[2]);
 
             int je = PlayerPrefs.GetInt(TrackName);
             if (je == 0)
@@ -2153,8 +2121,7 @@ public class Mo : IModelController
         }
         else if (stryy3.Equals("sx"))
         {
-            string temp1 = tempatr[3];
-            int mes = int.Parse(temp1);
+            int mes = int.Parse(tempatr[3]);
 
             int je = PlayerPrefs.GetInt(TrackName);
             if (je == 0)
@@ -2175,8 +2142,7 @@ public class Mo : IModelController
             StartCoroutine(LoadMainGameObject(Config.url114 + Config.bookpath + "/" + stx + ".assetbundle", TrackName, v3));
         }else if (stryy1.Equals("sj"))
         {
-            string temp1 = tempatr[1];
-            int mes = int.Parse(temp1);
+            int mes = int.Parse(tempatr[1]);
             
             int je = UnityEngine.Random.Range(0, mes);
             je = je + 1;
@@ -2185,8 +2151,7 @@ public class Mo : IModelController
         }
         else if (stryy2.Equals("sj"))
         {
-            string temp1 = tempatr[2];
-            int mes = int.Parse(temp1);
+            int mes = int.Parse(tempatr[2]);
 
             int je = UnityEngine.Random.Range(0, mes);
             je = je + 1;
@@ -2195,8 +2160,7 @@ public class Mo : IModelController
         }
         else if (stryy3.Equals("sj"))
         {
-            string temp1 = tempatr[3];
-            int mes = int.Parse(temp1);
+            int mes = int.Parse(tempatr[3]);
 
             int je = UnityEngine.Random.Range(0, mes);
             je = je + 1;
@@ -2244,8 +2208,7 @@ public class Mo : IModelController
     }
     public void mp4txtread(WWW www, string TrackName, Vector3 v3)
     {
-        string temp = www.text.ToString();
-        string[] tem = temp.Split('_');
+        string[] tem = www.text.Split('_');
 
         int alls = tem.Length;
 
@@ -2436,9 +2399,7 @@ public class Mo : IModelController
 
     public void loseFoo(string tname)
 	{
-		string str = tname;
-		string[] tempatr = str.Split ('_');
-		string strx = tempatr [0];
+		string strx = tname.Split ('_')[0];
 
         allwrongrightclose ();
         if (Config.hongboxboo) {
@@ -2452,27 +2413,26 @@ public class Mo : IModelController
         {
             if (tname.Equals(Modelsound.sname))
             {
-                string taa = tname;
-                string[] tucricbb = taa.Split('_');
+                string[] tnames = tname.Split('_');
                 string strbbb;
                 string strbbb1;
                 string strbbb2;
-                if (tucricbb.Length < 2)
+                if (tnames.Length < 2)
                 {
-                    strbbb = tucricbb[0];
+                    strbbb = tnames[0];
                     strbbb1 = string.Empty;
                     strbbb2 = string.Empty;
                 }
-                else if (tucricbb.Length < 3)
+                else if (tnames.Length < 3)
                 {
-                    strbbb = tucricbb[0];
-                    strbbb1 = tucricbb[1];
+                    strbbb = tnames[0];
+                    strbbb1 = tnames[1];
                     strbbb2 = string.Empty;
                 }
                 else {
-                    strbbb = tucricbb[0];
-                    strbbb1 = tucricbb[1];
-                    strbbb2 = tucricbb[2];
+                    strbbb = tnames[0];
+                    strbbb1 = tnames[1];
+                    strbbb2 = tnames[2];
                 }
 
                 if (strbbb.Equals("mp4"))
@@ -2501,8 +2461,7 @@ public class Mo : IModelController
 
                 for (int i = 0; i < 1000; i++)
                 {
-                    object strr = garrs.GetValue(i);
-                    if (strr.Equals(tname))
+                    if (garrs.GetValue(i).Equals(tname))
                     {
                         Config.tuojiname = tname;
                         if (isdelmp4)
@@ -2517,8 +2476,7 @@ public class Mo : IModelController
                                 Destroy(obj);
                             }
                             obj = null;
-                            GameObject ggg = garr.GetValue(i) as GameObject;
-                            Destroy(ggg);
+                            Destroy(garr.GetValue(i) as GameObject);
                             garr.SetValue(null, i);
                         }
                         break;
@@ -2538,8 +2496,7 @@ public class Mo : IModelController
                 mytime = 600;
                 numshan = 0;
 
-                string ttt = tname;
-                string[] temppintu = ttt.Split('_');
+                string[] temppintu = tname.Split('_');
                 if (temppintu[1].Equals("dong"))
                 {
                     
@@ -2568,8 +2525,7 @@ public class Mo : IModelController
                         isqianfuti = false;
                         for (int i = 0; i < 1000; i++)
                         {
-                            object srrr = garrs.GetValue(i);
-                            if (srrr.Equals(tname))
+                            if (garrs.GetValue(i).Equals(tname))
                             {
                                 Config.tuojiname = "no";
                                 numboo = true;
@@ -2600,11 +2556,9 @@ public class Mo : IModelController
             {
                 for (int t = 0; t < 1000; t++)
                 {
-                    object strr = garrs.GetValue(t);
-                    if (strr.Equals(tname))
+                    if (garrs.GetValue(t).Equals(tname))
                     {
-                        string str1 = tname;
-                        string[] tempatr1 = str1.Split('_');
+                        string[] tempatr1 = tname.Split('_');
                         string stryy1;
                         string stryy2;
                         string stryy3;
@@ -2647,8 +2601,7 @@ public class Mo : IModelController
                                 else {
 
                                     numboo = true;
-                                    GameObject ggg = garr.GetValue(t) as GameObject;
-                                    Destroy(ggg);
+                                    Destroy(garr.GetValue(t) as GameObject);
                                     garr.SetValue(null, t);
                                 }
                             }
@@ -2682,8 +2635,7 @@ public class Mo : IModelController
                                 }
                                 else {
                                     numboo = true;
-                                    GameObject ggg = garr.GetValue(t) as GameObject;
-                                    Destroy(ggg);
+                                    Destroy(garr.GetValue(t) as GameObject);
                                     garr.SetValue(null, t);
                                 }
                             }
@@ -2720,8 +2672,7 @@ public class Mo : IModelController
                             else {
                                 Config.tuojiname = "no";
                                 numboo = true;
-                                GameObject ggg = garr.GetValue(t) as GameObject;
-                                Destroy(ggg);
+                                Destroy(garr.GetValue(t) as GameObject);
                                 garr.SetValue(null, t);
                             }
                         }
@@ -2776,8 +2727,7 @@ public class Mo : IModelController
         {
             if (tname.Equals(garrspintu.GetValue(i)))
             {
-                GameObject objj = garrpintu.GetValue(i) as GameObject;
-                Destroy(objj);
+                Destroy(garrpintu.GetValue(i) as GameObject);
                 garrpintu.SetValue(null, i);
                 garrpintu.SetValue(obj, i);
             }
@@ -2901,7 +2851,7 @@ public class Mo : IModelController
         Config.boosound = true;
         Modelsound.sname = tname;
 
-        GameObject fu = GameObject.Find(tname) as GameObject;
+        GameObject fu = GameObject.Find(tname);
         if (!isobjdq1)
         {
             objdq1 = Instantiate(bundle.assetBundle.mainAsset) as GameObject;
@@ -3108,11 +3058,9 @@ public class Mo : IModelController
         {
             for (int i = 0; i < 1000; i++)
             {
-                object strr = garrs.GetValue(i);
-                if (strr.Equals(Config.tuojiname))
+                if (garrs.GetValue(i).Equals(Config.tuojiname))
                 {
-                    GameObject ggg = garr.GetValue(i) as GameObject;
-                    Destroy(ggg);
+                    Destroy(garr.GetValue(i) as GameObject);
                     garr.SetValue(null, i);
                     Config.tuojiname = "no";
                     break;
@@ -3140,8 +3088,7 @@ public class Mo : IModelController
 
         for (int i = 0; i < 1000; i++)
         {
-            object strr = garrs.GetValue(i);
-            if (strr.Equals(Config.hanziname))
+            if (garrs.GetValue(i).Equals(Config.hanziname))
             {
                 Config.hanziboo = true;
                 CamFoo.Instance.line.SetActive(false);
@@ -3231,8 +3178,7 @@ public class Mo : IModelController
     {
         for (int i = 0; i < 1000; i++)
         {
-            object strr = garrs.GetValue(i);
-            if (strr.Equals(Config.gamename))
+            if (garrs.GetValue(i).Equals(Config.gamename))
             {
                 Config.gameboo = true;
                 CamFoo.Instance.line.SetActive(false);
